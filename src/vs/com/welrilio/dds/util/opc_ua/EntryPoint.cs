@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Threading;
-using vs.com.dalbero.evdalor.telrerel.dci.ped.itf;
-using vs.com.dalbero.evdalor.telrerel.dci.ped.impl;
+using vs.com.dalbero.easbg.easbu.dci.ped.itf;
+using vs.com.dalbero.easbg.easbu.dci.ped.impl;
 using System.Windows.Forms;
 using vs.com.welrilio.dds.util.opc_ua.ui;
 using vs.com.welrilio.dds.util.opc_ua.config;
@@ -28,7 +28,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
         private IDCIApplication m_idciaForWCF;
 
         //define construction 
-        public EntryPoint(IDCIConfiguration idcic, vs.com.dalbero.quabenex.telrerel.dci.ped.itf.IDCILog idcil)
+        public EntryPoint(IDCIConfiguration idcic, vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCILog idcil)
             : base(idcic, idcil)
         {
 

@@ -1,4 +1,4 @@
-namespace cylaria.com.welrilio.dds.util.opc_ua.ui
+namespace vs.com.welrilio.dds.util.opc_ua.ui
 {
     partial class DCI_MESForm
     {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using cylaria.com.welrilio.dds.util.opc_ua.itf;
-using cylaria.com.welrilio.dds.util.opc_ua.model;
-using cylaria.com.welrilio.dds.util.opc_ua.model.mes;
-using cylaria.com.welrilio.dds.util.opc_ua.service;
+using vs.com.welrilio.dds.util.opc_ua.itf;
+using vs.com.welrilio.dds.util.opc_ua.model;
+using vs.com.welrilio.dds.util.opc_ua.model.mes;
+using vs.com.welrilio.dds.util.opc_ua.service;
 
-namespace cylaria.com.welrilio.dds.util.opc_ua.ui
+namespace vs.com.welrilio.dds.util.opc_ua.ui
 {
     public partial class DCI_MESForm : Form
     {

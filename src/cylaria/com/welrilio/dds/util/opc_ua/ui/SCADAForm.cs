@@ -4,11 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using cylaria.com.welrilio.dds.util.opc_ua.cmn.obj;
-using cylaria.com.welrilio.dds.util.opc_ua.itf;
-using cylaria.com.welrilio.dds.util.opc_ua.service;
+using vs.com.welrilio.dds.util.opc_ua.itf;
+using vs.com.welrilio.dds.util.opc_ua.service;
 
-namespace cylaria.com.welrilio.dds.util.opc_ua.ui
+namespace vs.com.welrilio.dds.util.opc_ua.ui
 {
     /// <summary>
     /// Title:        	SCADAForm.cs
@@ -86,7 +85,7 @@ namespace cylaria.com.welrilio.dds.util.opc_ua.ui
             ThreadPool.QueueUserWorkItem(o =>
             {
                 //mac-status = run
-                doMachineStatusChange(sMachineNo, (int)ResourceStatus.RESOURCE_RUN);
+                doMachineStatusChange(sMachineNo, (int)EQStatus.RUN);
             });
 
             {
@@ -139,7 +138,7 @@ namespace cylaria.com.welrilio.dds.util.opc_ua.ui
                 //for clear the link m_thdMachineProduction
                 m_thdMachineProduction = null;
                 //mac-status = idle
-                doMachineStatusChange(sMachineNo, (int)ResourceStatus.RESOURCE_IDLE);
+                doMachineStatusChange(sMachineNo, (int)EQStatus.IDLE);
                 if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-5");
                 if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-6");
                 if (m_A3) Console.WriteLine("\nSCADA> BrinotiaSCADAForm.startMachineProduction(): machine production is done: cou = {0}, target = {1}", nCurrentQty, TotalProductionQty);
@@ -344,10 +343,10 @@ namespace cylaria.com.welrilio.dds.util.opc_ua.ui
             // The initial parameter set is sent before the idle status is reported.
             ist.sendMachineParameters(tb_EQ1_MachineID.Text, m_dicsoParam);
 
-            // Index 1 matches because the status list is in the same order as the ResourceStatus
+            // Index 1 matches because the status list is in the same order as the EQStatus
             // values, with IDLE(1) second.
-            cb_EQ1_Status.SelectedIndex = (int)ResourceStatus.RESOURCE_IDLE;
-            doMachineStatusChange(tb_EQ1_MachineID.Text, (int)ResourceStatus.RESOURCE_IDLE);
+            cb_EQ1_Status.SelectedIndex = (int)EQStatus.IDLE;
+            doMachineStatusChange(tb_EQ1_MachineID.Text, (int)EQStatus.IDLE);
 
             // The recipe selections are set last. EQ1_Parameters_Change needs them, and no
             // parameter change can happen before Load finishes.

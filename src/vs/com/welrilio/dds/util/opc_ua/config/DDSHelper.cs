@@ -5,14 +5,12 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 
 
-using vs.com.dalbero.gdsbg.common;
-using vs.com.dalbero.gdsbg.easbu.dci.ped.itf;
-using vs.com.dalbero.gdsbg.easbu.dci.ped.model;
+using vs.com.dalbero.easbg.easbu.dci.ped.itf;
+using vs.com.dalbero.easbg.easbu.dci.ped.model;
 
 
 using Spring.Context;
 using Spring.Context.Support;
-using Spring.Objects.Factory;
 
 using System.Net.NetworkInformation;
 
@@ -69,7 +67,7 @@ class DDSHelper
     /// <summary>
     /// This must be set before Log is called; LogLevel goes through as its integer value.
     /// </summary>
-    public static vs.com.dalbero.gdsbg.easbu.dci.ped.itf.IDCILog IDCILog;
+    public static vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCILog IDCILog;
     public static void Log(DCILogLevel LogLevel, String sMsg, Object oValue = null)
     {
         IDCILog.write((Int32)LogLevel, sMsg,oValue);

@@ -6,14 +6,9 @@ using System.ServiceModel.Activation;
 using System.Data;
 using System.IO;
 using System.Web;
-using Spring.Dao;
-using Spring.Data;
 
-using vs.com.dalbero.evdalor.telrerel.dci.ped.itf;
-using vs.com.dalbero.evdalor.telrerel.dci.ped.utility;
-using vs.com.dalbero.evdalor.telrerel.dci.ped.dao;
-using vs.com.dalbero.evdalor.telrerel.dci.bsr;
-using vs.com.dalbero.evdalor.telrerel.dci.wse.SessionManage;
+using vs.com.dalbero.easbg.easbu.dci.ped.itf;
+using vs.com.dalbero.easbg.easbu.dci.wse.SessionManage;
 
 using vs.com.welrilio.dds.util.opc_ua.itf;
 using vs.com.welrilio.dds.util.opc_ua.brinotia;

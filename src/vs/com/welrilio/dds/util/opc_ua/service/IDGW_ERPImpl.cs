@@ -150,7 +150,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
                 Spring.Context.IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
                 // If the object is not of the expected interface, the "as" cast stores null, and
                 // the next call repeats the lookup.
-                DDSHelper.IDCIConfiguration = ctx.GetObject("IDCIConfiguration") as vs.com.dalbero.evdalor.telrerel.dci.ped.itf.IDCIConfiguration;
+                DDSHelper.IDCIConfiguration = ctx.GetObject("IDCIConfiguration") as vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIConfiguration;
             }
         }
 

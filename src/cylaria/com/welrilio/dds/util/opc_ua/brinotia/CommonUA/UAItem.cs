@@ -1,6 +1,6 @@
 using System;
 
-namespace cylaria.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
+namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
 {
     /// <summary>
     /// One monitored OPC UA node held as a plain settable record; nothing here validates or

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Opc.Ua;
 
 
-namespace cylaria.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
+namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
 {
     /// <summary>
     /// One configured OPC UA server with its retry settings and subscriptions keyed by subscription

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Opc.Ua; 
-using cylaria.com.welrilio.dds.util.opc_ua.brinotia.utiUAClient;
-namespace cylaria.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
+using vs.com.welrilio.dds.util.opc_ua.brinotia.utiUAClient;
+namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
 {
     /// <summary>
     /// One subscription with its update rate, change callback and items keyed by item id.

@@ -5,9 +5,10 @@ using System.Linq;
 using System.IO;
 using vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA;
 using vs.com.welrilio.dds.util.opc_ua.util;
+using IntegrationPlatformCommon = vs.com.welrilio.dds.util.opc_ua.util.IntegrationPlatformCommon;
 using vs.com.welrilio.dds.util.opc_ua.config;
 using vs.com.welrilio.dds.util.opc_ua.brinotia.utiUAClient;
-using vs.com.welrilio.dds.util.opc_ua.model;
+using vs.com.welrilio.dds.util.opc_ua.model.utt;
 
 namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
 {
@@ -140,7 +141,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
                 }
             };
 
-            request request = new request
+            UTTRequest request = new UTTRequest
             {
                 key = secretKey,
                 type = "publish",
@@ -154,7 +155,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
                     payload
                 }
             };
-            XmlSerializer xmlserializer = new XmlSerializer(typeof(request));
+            XmlSerializer xmlserializer = new XmlSerializer(typeof(UTTRequest));
             StringWriter stringWriter = new StringWriter();
             // A StringWriter is UTF-16, so the XML declaration reads encoding="utf-16".
             xmlserializer.Serialize(stringWriter, request);
