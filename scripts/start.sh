@@ -5,10 +5,8 @@
 set -euo pipefail
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
-bash scripts/install.sh
-dotnet build IIoT.slnx -nologo -v quiet
-bash scripts/start-db.sh
+. scripts/prepare.sh
 platform=$(bash scripts/start-platform.sh "${TMPDIR:-/tmp}/iiot-platform.log")
 trap 'kill $platform 2> /dev/null' EXIT
 cd stubs/DCIHost/bin/Debug/net48
-if [ -n "${IIOT_DISPLAY:-}" ]; then mono DCIHost.exe; else xvfb-run -a mono DCIHost.exe; fi
+if [ -n "${IIOT_DISPLAY:-}" ]; then env "$mono_env" mono DCIHost.exe; else xvfb-run -a env "$mono_env" mono DCIHost.exe; fi

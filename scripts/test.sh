@@ -4,11 +4,9 @@
 set -euo pipefail
 top=$(cd "$(dirname "$0")/.." && pwd)
 cd "$top"
-bash scripts/install.sh
-dotnet build IIoT.slnx -nologo -v quiet
-bash scripts/start-db.sh
+. scripts/prepare.sh
 export PLATFORM_LOG=$(mktemp)
 platform=$(bash scripts/start-platform.sh "$PLATFORM_LOG")
 trap 'kill $platform 2> /dev/null' EXIT
 xunit=${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-xvfb-run -a mono "$xunit" tests/bin/Debug/net48/Tests.dll -parallel none
+xvfb-run -a env "$mono_env" mono "$xunit" tests/bin/Debug/net48/Tests.dll -parallel none
