@@ -131,8 +131,9 @@ namespace Tests
                 Field<Button>(ERP, "btnCreateMO").PerformClick();
             });
             string kept = File.ReadAllLines(Environment.GetEnvironmentVariable("PLATFORM_LOG")).Single(l => l.StartsWith("KEPT ERPuser wo.create") && l.Contains(wo));
-            foreach (string field in new[] { "wo_no", "wo_source", "unit_no", "item_no", "wo_qty", "datakey" })
-                Assert.Contains(field, kept);
+            foreach (string field in new[] { "wo_no", "wo_source", "unit_no", "item_no", "wo_qty", "factory_no" })
+                Assert.Contains("name=\"" + field + "\"", kept);
+            Assert.Contains("<datakey type=\"FOM\">", kept);
             Assert.Contains(">4<", kept);
         }
 

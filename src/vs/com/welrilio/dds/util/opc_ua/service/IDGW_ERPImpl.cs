@@ -104,9 +104,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             // Quantity is sent as text, formatted with the current culture.
             requestField5.Value = Mwo_qty.ToString();
             field requestField6 = new field();
-            // This field carries the factory number, yet its name repeats "wo_source" from the
-            // second field, so the row holds two fields with that name.
-            requestField6.name = "wo_source";
+            requestField6.name = "factory_no";
             requestField6.type = "string";
             requestField6.Value = Mfactory_no;
             dataRow.field = new field[] { requestField1, requestField2, requestField3, requestField4, requestField5, requestField6 };
