@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Configuration;
 using vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA;
 using vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc;
 using Xunit;
@@ -11,7 +12,7 @@ namespace Tests
         public void The_trial_window_refuses_every_call_today()
         {
             Result<List<vs.com.welrilio.dds.util.opc_ua.brinotia.utiUAClient.ItemValue>> read =
-                new UAService().ReadItems("opc.tcp://127.0.0.1:48010", null, new List<string> { "ns=2;s=Demo.Static.Scalar.Int32" });
+                new UAService().ReadItems(ConfigurationManager.AppSettings["equipment.address"], null, new List<string> { "ns=2;s=Demo.Static.Scalar.Int32" });
             Assert.Equal("E00000", read.Code);
             Assert.Null(read.ResultData);
 
@@ -19,7 +20,7 @@ namespace Tests
             List<string> notices = new List<string>();
             common.MessageNotice += notices.Add;
             Assert.False(common.CreateServer(1, "server"));
-            Assert.False(common.Connect("opc.tcp://127.0.0.1:48010"));
+            Assert.False(common.Connect(ConfigurationManager.AppSettings["equipment.address"]));
             Assert.Null(common.ReadItemSync("ns=2;s=Demo.Static.Scalar.Int32"));
             Assert.False(common.WriteItemSync("ns=2;s=Demo.Static.Scalar.Int32", 5));
             Assert.False(common.Disconnect());
