@@ -9,6 +9,7 @@ using vs.com.dalbero.easbg.easbu.dci.ped.impl;
 using vs.com.welrilio.dds.util.opc_ua.model.iiot_gw;
 using vs.com.welrilio.dds.util.opc_ua.model.mes;
 using vs.com.welrilio.dds.util.opc_ua.service;
+using vs.com.welrilio.dds.util.opc_ua.ui;
 using Xunit;
 using static Tests.TheProgram;
 
@@ -76,7 +77,7 @@ namespace Tests
             MESLot lot = new MESLot() { ID = "LOT-E", PlannedOutput = 3 };
             int produced = 0;
             lot.ReceiveProductionMessage += qty => produced += qty;
-            MES_Lots().Add(lot.ID, lot);
+            ((DCI_MESForm)MES).m_dicsmeslot.Add(lot.ID, lot);
             int before = int.Parse(Text(MES, "tb_EQ1_Actual_Cou"));
 
             new IDCI_MESImpl().sendMachineStart("M001", "LOT-E", "CAR_001", "PlanOut", "3", "OP", "B-1");
@@ -89,11 +90,6 @@ namespace Tests
             Assert.InRange(good, 3m, 4m);
             Until(() => produced == (int)good, "the lot's production reports");
             Assert.Equal(before + (int)good, int.Parse(Text(MES, "tb_EQ1_Actual_Cou")));
-        }
-
-        private static System.Collections.Generic.Dictionary<string, MESLot> MES_Lots()
-        {
-            return Field<System.Collections.Generic.Dictionary<string, MESLot>>(MES, "m_dicsmeslot");
         }
 
         [Fact]
