@@ -302,6 +302,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
 
         private void cb_EQ1_Status_SelectedIndexChanged(object sender, EventArgs e)
         {
+            doMachineStatusChange(tb_EQ1_MachineID.Text, cb_EQ1_Status.SelectedIndex);
         }
 
         /// <summary>
