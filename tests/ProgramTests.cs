@@ -184,13 +184,13 @@ namespace Tests
         public void K_Scada_records_status_parameters_and_output_with_the_codes_return_values()
         {
             IBrinotiaSCADAImpl scada = new IBrinotiaSCADAImpl();
-            DateTime t = new DateTime(2024, 3, 5, 14, 7, 9);
-            // A first row is inserted (0), a later change closes the last log row (2).
+            DateTime t = new DateTime(2024, 3, 5, 11, 50, 9);
+            // A first row is inserted (0), each later change closes the newest log row (2), also
+            // across noon.
             Assert.Equal(0, scada.addMachineStatusChange("T-K", t, 1, "op"));
-            Assert.Equal(2, scada.addMachineStatusChange("T-K", t.AddMinutes(1), 0, "op"));
-            DataTable log = Sql("SELECT equipmentstate, endtime FROM tblemsequipmentstatelog WHERE equipmentno = 'T-K' ORDER BY starttime");
-            Assert.Equal(t.AddMinutes(1), log.Rows[0][1]);
-            Assert.Equal(DBNull.Value, log.Rows[1][1]);
+            Assert.Equal(2, scada.addMachineStatusChange("T-K", t.AddMinutes(75), 2, "op"));
+            Assert.Equal(2, scada.addMachineStatusChange("T-K", t.AddMinutes(100), 0, "op"));
+            Assert.Equal(new object[] { t.AddMinutes(75), t.AddMinutes(100), DBNull.Value }, Sql("SELECT endtime FROM tblemsequipmentstatelog WHERE equipmentno = 'T-K' ORDER BY starttime").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal(0, Sql("SELECT equipmentstate FROM tblemsequipmentstate WHERE equipmentno = 'T-K'").Rows[0][0]);
 
             Assert.Equal(0, scada.addMachineParameterChange("T-K", t, "P1", 1.5, "R", "1.0", "0", ""));
@@ -200,6 +200,19 @@ namespace Tests
 
             Assert.Equal(2, scada.addMachineProductionOutput("LOT-K", "B-1", t, 4, 2, 0, "op"));
             Assert.Equal(2m, Sql("SELECT goodqty FROM TBLWIPCONT_PARTIALOUT WHERE lotno = 'LOT-K'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void L_Scada_status_pick_reaches_the_mes_and_the_database()
+        {
+            Func<Color> light = () => On(MES, () => Field<Label>(MES, "lbMachineStatus").BackColor);
+            Func<object> state = () => Sql("SELECT equipmentstate FROM tblemsequipmentstate WHERE equipmentno = 'M001'").Rows[0][0];
+            On(SCADA, () => Field<ComboBox>(SCADA, "cb_EQ1_Status").SelectedIndex = 2);
+            Until(() => light() == Color.Red, "DOWN on the MES GUI");
+            Assert.Equal(2, state());
+            On(SCADA, () => Field<ComboBox>(SCADA, "cb_EQ1_Status").SelectedIndex = 1);
+            Until(() => light() == Color.Yellow, "IDLE on the MES GUI");
+            Assert.Equal(1, state());
         }
 
         [Fact]

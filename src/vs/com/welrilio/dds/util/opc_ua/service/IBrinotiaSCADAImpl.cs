@@ -201,10 +201,9 @@ WHERE EQUIPMENTNO=:EQUIPMENTNO AND EQPSERIALNO in
 
                 // The serial is the change time to the millisecond plus a two-digit suffix from a
                 // per-instance counter, e.g. 2024-03-05 14:07:09.123 with counter 7 gives
-                // "20240305020709123" + "07". The "hh" format is a 12-hour clock, so 02:07 and
-                // 14:07 produce the same prefix; the suffix alone separates such rows. Past 99 the
-                // suffix grows to three digits, and the counter is not reset.
-                ioConn.addParameter("EQPSERIALNO", DbType.String, dtChange.ToString("yyyyMMddhhmmssfff") + (++m_CouSerial).ToString("00"));
+                // "20240305140709123" + "07". Past 99 the suffix grows to three digits, and the
+                // counter is not reset.
+                ioConn.addParameter("EQPSERIALNO", DbType.String, dtChange.ToString("yyyyMMddHHmmssfff") + (++m_CouSerial).ToString("00"));
                 ioConn.executeUpdate(@"
 INSERT INTO tblemsequipmentstatelog (EQPSERIALNO, EQUIPMENTNO, EQUIPMENTSTATE, STARTTIME,
     UserNo)
