@@ -25,6 +25,10 @@ namespace Tests
             Assert.False(common.WriteItemSync("ns=2;s=Demo.Static.Scalar.Int32", 5));
             Assert.False(common.Disconnect());
             Assert.Equal(new[] { "驗證失敗。", "驗證失敗。", "驗證失敗。", "驗證失敗。", "驗證失敗。" }, notices);
+
+            // Nothing read, nothing to publish.
+            new vs.com.welrilio.dds.util.opc_ua.service.IBrinotiaSCADAImpl().sendProductionData();
+            Assert.Null(new UAService().MachineDataUpdateXml());
         }
     }
 }

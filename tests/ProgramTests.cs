@@ -55,6 +55,27 @@ namespace Tests
             Assert.Equal(36.5m, current.Rows[0][0]);
             Assert.Equal("RCP_001", current.Rows[0][1]);
             Assert.Equal(1, Sql("SELECT * FROM tbleqpparameterbasislog WHERE equipmentno = 'M001' AND parameterno = '溫度A'").Rows.Count);
+
+            // A value that is not a number, and a rename while the box holds it, stay in the boxes.
+            Action<string> leave = box => SCADA.GetType().GetMethod(box + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(SCADA, new object[] { null, EventArgs.Empty });
+            On(SCADA, () =>
+            {
+                Field<TextBox>(SCADA, "tb_EQ1_Arg1_Value").Text = "abc";
+                leave("tb_EQ1_Arg1_Value");
+                Field<TextBox>(SCADA, "tb_EQ1_Arg1_ID").Text = "溫度B";
+                leave("tb_EQ1_Arg1_ID");
+                Field<TextBox>(SCADA, "tb_EQ1_Arg1_ID").Text = "溫度A";
+            });
+            Assert.Equal(1, Sql("SELECT * FROM tbleqpparameterbasislog WHERE equipmentno = 'M001'").Rows.Count);
+
+            // A recipe typed in, not picked from the list, is recorded as typed.
+            On(SCADA, () =>
+            {
+                Field<ComboBox>(SCADA, "cb_EQ1_RecipeNo").Text = "RCP_009";
+                Field<TextBox>(SCADA, "tb_EQ1_Arg1_Value").Text = "36.5";
+                leave("tb_EQ1_Arg1_Value");
+            });
+            Assert.Equal("RCP_009", Sql("SELECT recipeno FROM tbleqpparameterbasis WHERE equipmentno = 'M001' AND parameterno = '溫度A'").Rows[0][0]);
         }
 
         [Fact]
@@ -111,8 +132,15 @@ namespace Tests
             EntryPoint.updateMachineStatus("M001", 1);
             Assert.True(ready());
 
-            On(MES, () => Field<TextBox>(MES, "tb_EQ1_Plan_Cou").Text = "0");
+            // Another machine's status is unknown until it reports one.
+            On(MES, () => Field<ComboBox>(MES, "cb_EQ1_MachineNo").SelectedIndex = 1);
+            Assert.False(ready());
+            On(MES, () => Field<ComboBox>(MES, "cb_EQ1_MachineNo").SelectedIndex = 0);
+            Assert.False(ready());
             EntryPoint.updateMachineStatus("M001", 1);
+            Assert.True(ready());
+
+            On(MES, () => Field<TextBox>(MES, "tb_EQ1_Plan_Cou").Text = "0");
             Assert.False(ready());
             On(MES, () => Field<CheckBox>(MES, "cb_EQ1_Arg1_Check").Checked = false);
         }
@@ -151,13 +179,18 @@ namespace Tests
         [Fact]
         public void I_Gateway_lists_and_selects_the_ip_servers()
         {
-            IPServerInfoResponse none = EntryPoint.getIPServerInfo("token");
+            IPServerInfoResponse refused = EntryPoint.getIPServerInfo("token");
+            Assert.Equal(-1, refused.Status);
+            Assert.Empty(refused.ResultTable);
+
+            string token = EntryPoint.login("u1", "pw1").Token;
+            IPServerInfoResponse none = EntryPoint.getIPServerInfo(token);
             Assert.Equal(0, none.Status);
             Assert.Empty(none.ResultTable);
 
             Sql("INSERT INTO tblgwipserver VALUES (1, 'A', 'http://a', 'acct', 'pw', 1), (2, 'B', 'http://b', 'acct', 'pw', 0)");
             Assert.Equal(0, EntryPoint.selectIPServerInfo("token", "2").Status);
-            IPServerInfoResponse servers = EntryPoint.getIPServerInfo("token");
+            IPServerInfoResponse servers = EntryPoint.getIPServerInfo(token);
             Assert.Equal(new[] { "A:0", "B:1" }, servers.ResultTable.OrderBy(r => r.RecID).Select(r => r.IPServerName + ":" + r.IsEnabled));
 
             LoginResponse unknown = EntryPoint.selectIPServerInfo("token", "9");
@@ -185,21 +218,29 @@ namespace Tests
         {
             IBrinotiaSCADAImpl scada = new IBrinotiaSCADAImpl();
             DateTime t = new DateTime(2024, 3, 5, 11, 50, 9);
-            // A first row is inserted (0), each later change closes the newest log row (2), also
-            // across noon.
-            Assert.Equal(0, scada.addMachineStatusChange("T-K", t, 1, "op"));
+            // A first row is inserted, each later change closes the newest log row, also across
+            // noon; each returns 2.
+            Assert.Equal(2, scada.addMachineStatusChange("T-K", t, 1, "op"));
             Assert.Equal(2, scada.addMachineStatusChange("T-K", t.AddMinutes(75), 2, "op"));
             Assert.Equal(2, scada.addMachineStatusChange("T-K", t.AddMinutes(100), 0, "op"));
             Assert.Equal(new object[] { t.AddMinutes(75), t.AddMinutes(100), DBNull.Value }, Sql("SELECT endtime FROM tblemsequipmentstatelog WHERE equipmentno = 'T-K' ORDER BY starttime").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Equal(0, Sql("SELECT equipmentstate FROM tblemsequipmentstate WHERE equipmentno = 'T-K'").Rows[0][0]);
 
-            Assert.Equal(0, scada.addMachineParameterChange("T-K", t, "P1", 1.5, "R", "1.0", "0", ""));
+            Assert.Equal(2, scada.addMachineParameterChange("T-K", t, "P1", 1.5, "R", "1.0", "0", ""));
             Assert.Equal(2, scada.addMachineParameterChange("T-K", t.AddMinutes(1), "P1", 2.5, "R", "1.0", "0", ""));
             Assert.Equal(2.5m, Sql("SELECT parametervalue FROM tbleqpparameterbasis WHERE equipmentno = 'T-K'").Rows[0][0]);
             Assert.Equal(new object[] { t.AddMinutes(1), DBNull.Value }, Sql("SELECT revisedate FROM tbleqpparameterbasislog WHERE equipmentno = 'T-K' ORDER BY eqpparamdate").Rows.Cast<DataRow>().Select(r => r[0]));
 
             Assert.Equal(2, scada.addMachineProductionOutput("LOT-K", "B-1", t, 4, 2, 0, "op"));
             Assert.Equal(2m, Sql("SELECT goodqty FROM TBLWIPCONT_PARTIALOUT WHERE lotno = 'LOT-K'").Rows[0][0]);
+
+            // Past 99 changes, two at the same instant are still closed in their order.
+            IBrinotiaSCADAImpl busy = new IBrinotiaSCADAImpl();
+            for (int i = 0; i < 98; i++) busy.addMachineStatusChange("T-K2", t.AddSeconds(i), 1, "op");
+            busy.addMachineStatusChange("T-K2", t.AddMinutes(5), 2, "op");
+            busy.addMachineStatusChange("T-K2", t.AddMinutes(5), 3, "op");
+            busy.addMachineStatusChange("T-K2", t.AddMinutes(6), 1, "op");
+            Assert.Equal(t.AddMinutes(6), Sql("SELECT endtime FROM tblemsequipmentstatelog WHERE equipmentno = 'T-K2' AND equipmentstate = 3").Rows[0][0]);
         }
 
         [Fact]
@@ -216,9 +257,37 @@ namespace Tests
         }
 
         [Fact]
+        public void M_Mes_start_runs_the_mo_and_a_second_click_waits_for_it()
+        {
+            DCI_MESForm mes = (DCI_MESForm)MES;
+            On(MES, () => Field<TextBox>(MES, "tb_EQ1_Plan_Cou").Text = "2");
+            Until(() => On(MES, () => Field<Button>(MES, "btnStart").Enabled), "the start button");
+            DateTime started = DateTime.Now;
+            MESLot lot = On(MES, () =>
+            {
+                mes.m_dicsmeslot.Clear();
+                Field<Button>(MES, "btnStart").PerformClick();
+                Field<Button>(MES, "btnStart").PerformClick();
+                // The first lot is kept here alone, so the MO ends with its first operation.
+                MESLot first = mes.m_dicsmeslot.Values.Single();
+                mes.m_dicsmeslot.Clear();
+                return first;
+            });
+            Assert.Equal(2, lot.PlannedOutput);
+            Assert.Equal("B-1", lot.CurrentOP.ID);
+            // RUN is recorded for the lot's machine, IDLE for the SCADA UI's own.
+            Func<int> states = () => Sql("SELECT * FROM tblemsequipmentstatelog WHERE starttime >= @p0", started).Rows.Count;
+            Until(() => states() == 2, "RUN and IDLE of the lot");
+            Assert.InRange((decimal)Sql("SELECT SUM(goodqty) FROM TBLWIPCONT_PARTIALOUT WHERE lotno = @p0 AND opno = 'B-1'", lot.ID).Rows[0][0], 2m, 3m);
+        }
+
+        [Fact]
         public void Z_Stop_closes_the_windows_and_ends_the_task()
         {
             Form[] forms = { ERP, MES, SCADA };
+            // A window that the user closed first is left as it is.
+            On(ERP, () => ERP.Close());
+            Until(() => ERP.IsDisposed, "the ERP GUI to close");
             DCIHost.Host.Stop(Task);
             Assert.True(((DCIApplicationBase)Task).IsStopped);
             Until(() => forms.All(f => f.IsDisposed), "the windows to close");

@@ -62,8 +62,8 @@ namespace vs.OPCUAService {
             return base.Channel.invokeSrv(request);
         }
         
-        public string invokeSrv() {
-            vs.OPCUAService.productionedcprocess inValue = new vs.OPCUAService.productionedcprocess();
+        public string invokeSrv(string StdMachineID, string StdJobID, string StdFixtureID, int StdProductQuantity) {
+            vs.OPCUAService.productionedcprocess inValue = new vs.OPCUAService.productionedcprocess(StdMachineID, StdJobID, StdFixtureID, StdProductQuantity);
             vs.OPCUAService.productionedcprocess1 retVal = ((vs.OPCUAService.UAServiceSoap)(this)).invokeSrv(inValue);
             return retVal.productionedcprocessResult;
         }
@@ -73,8 +73,8 @@ namespace vs.OPCUAService {
             return base.Channel.invokeSrvAsync(request);
         }
         
-        public System.Threading.Tasks.Task<vs.OPCUAService.productionedcprocess1> invokeSrvAsync() {
-            vs.OPCUAService.productionedcprocess inValue = new vs.OPCUAService.productionedcprocess();
+        public System.Threading.Tasks.Task<vs.OPCUAService.productionedcprocess1> invokeSrvAsync(string StdMachineID, string StdJobID, string StdFixtureID, int StdProductQuantity) {
+            vs.OPCUAService.productionedcprocess inValue = new vs.OPCUAService.productionedcprocess(StdMachineID, StdJobID, StdFixtureID, StdProductQuantity);
             return ((vs.OPCUAService.UAServiceSoap)(this)).invokeSrvAsync(inValue);
         }
         

@@ -19,6 +19,7 @@ namespace Opc.Ua
     {
         public StatusCode(uint code) { Code = code; }
         public uint Code { get; private set; }
+        public static bool IsGood(StatusCode code) { return (code.Code & 0xC0000000) == 0; }
         public override string ToString() { return Code == 0 ? "Good" : string.Format("0x{0:X8}", Code); }
     }
 

@@ -26,6 +26,8 @@ namespace vs.com.welrilio.dds.util.opc_ua
         private DCI_MESForm m_dcimesf;
         private Thread m_thdERPForm, m_thdDCI_MESForm, m_thdBrinotiaSCADAForm;
         private IDCIApplication m_idciaForWCF;
+        //login發出的SessionID
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> m_dicssToken = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
 
         //define construction 
         public EntryPoint(IDCIConfiguration idcic, vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCILog idcil)
@@ -128,15 +130,19 @@ namespace vs.com.welrilio.dds.util.opc_ua
         {
             if (IsTaskDisposing) return;
             IsTaskDisposing = true;
-            if (m_erpf != null)
+            //等窗體建好；使用者已關閉的窗體，其執行緒已結束
+            SpinWait.SpinUntil(() => (m_erpf != null && m_erpf.IsHandleCreated) || !m_thdERPForm.IsAlive);
+            if (m_thdERPForm.IsAlive && !m_erpf.IsDisposed)
             {
                 m_erpf.Invoke(new Action(() => { m_erpf.Close(); }));
             }
-            if (m_usf != null)
+            SpinWait.SpinUntil(() => (m_usf != null && m_usf.IsHandleCreated) || !m_thdBrinotiaSCADAForm.IsAlive);
+            if (m_thdBrinotiaSCADAForm.IsAlive && !m_usf.IsDisposed)
             {
                 m_usf.Invoke(new Action(() => { m_usf.Close(); }));
             }
-            if (m_dcimesf != null)
+            SpinWait.SpinUntil(() => (m_dcimesf != null && m_dcimesf.IsHandleCreated) || !m_thdDCI_MESForm.IsAlive);
+            if (m_thdDCI_MESForm.IsAlive && !m_dcimesf.IsDisposed)
             {
                 m_dcimesf.Invoke(new Action(() => { m_dcimesf.Close(); }));
             }
@@ -162,6 +168,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 //1.呼叫IPService Service. for get Product List
                 IPService.IntegrationEntryClient intergationEntryClient = new IPService.IntegrationEntryClient();
                 var product_list_xml = intergationEntryClient.getProdList();
+                intergationEntryClient.Close();
 
                 System.Xml.XmlDocument productListDoc = new System.Xml.XmlDocument();
                 productListDoc.LoadXml(product_list_xml);
@@ -232,6 +239,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                         }
                     }
                 }
+                intergationEntryClient.Close();
 
             }
             catch (Exception ex)
@@ -301,9 +309,11 @@ namespace vs.com.welrilio.dds.util.opc_ua
             System.Data.DataSet ds = null;
             try
             {
+                /***** 只給login發出的sToken *****/
+                if (sToken == null || !m_dicssToken.ContainsKey(sToken))
+                    return new model.iiot_gw.IPServerInfoResponse(-1, null, "sToken不存在");
                 DDSHelper.DefaultDB.clearParameters();
 
-                /***** 不用檢查sToken是否存在 *****/
                 ds = DDSHelper.DefaultDB.executeQuery("\r\n" +
                                                       "SELECT a.RecID, a.IPServerName, a.IPServerURL, a.IPServerAccount, a.IPServerPassword, a.IsEnabled\r\n" +
                                                       "FROM tblgwipserver a\r\n" +
@@ -361,6 +371,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 int resultCode = 0;
                 //產生SessionID，這邊的範例只是為了方便示範，實際上如果需要更嚴謹的安全機制應該再繼續修改
                 Guid g = Guid.NewGuid();
+                m_dicssToken[g.ToString()] = sbGroupNO.ToString();
                 return new model.iiot_gw.LoginResponse(resultCode, g.ToString(), sbGroupNO.ToString(), null);
             }
             else

@@ -148,18 +148,18 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         }
 
         /// <summary>
-        /// Does nothing unless updateMachineStartButton last set the status to READY.
+        /// Does nothing unless updateMachineStartButton last set the status to READY, or while the
+        /// selected MO is still running.
         /// </summary>
         void btnStart_Click(object sender, EventArgs e)
         {
-            if (m_ps == ProductionStatus.READY) {
+            if (m_ps == ProductionStatus.READY && !m_dicsmesmo.ContainsKey(SelectedMONo)) {
                 IDCI_MES imes = new IDCI_MESImpl();
                 MES_MO mesmo1 = new MES_MO() {
                       ID = SelectedMONo };
                         mesmo1.PlannedOutput = PlanOutputCou;
                         mesmo1.LotDividedByPoportion = PlanLotPoportion;
-                // Dictionary.Add throws if this MO number is still present, that is, until its MO
-                // has finished and been removed.
+                // The MO number stays present until its MO has finished and been removed.
                 m_dicsmesmo.Add(SelectedMONo, mesmo1);
                 tb_EQ1_Actual_Cou.Text = "0";
                 // Subscribe before the first startLot call so the first lot is seen.
@@ -312,9 +312,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             int iPCou = 0;
             int.TryParse(tb_EQ1_Plan_Cou.Text, out iPCou);
             // A count of zero, a negative count, or text that is not a number leaves PlanOutputCou
-            // at its previous value.
-            if (iPCou <= 0) return;
-            PlanOutputCou = iPCou;
+            // at its previous value, and the start button waits for a valid one.
+            if (iPCou > 0) PlanOutputCou = iPCou;
             updateMachineStartButton();
         }
 
@@ -396,6 +395,9 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         void cb_EQ1_MachineNo_SelectedIndexChanged(object sender, EventArgs e)
         {
             SelectedMachineNo = cb_EQ1_MachineNo.SelectedItem.ToString();
+            // The new machine's status is unknown until it reports one.
+            m_MachineStatus = -1;
+            updateMachineStartButton();
         }
 
         string SelectedMONo { get; set; }

@@ -58,6 +58,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         string m_sEQ1_Arg2_ID_Last = "";
         string m_sEQ1_Arg3_ID_Last = "";
         Dictionary<string, object> m_dicsoParam = new Dictionary<string, object>();
+        // The operator number, kept by the UI thread for the worker threads' reports.
+        volatile string m_sOperatorNo = "";
         bool m_A4 = true;
 
         IBrinotiaSCADA m_ius = new IBrinotiaSCADAImpl();
@@ -94,7 +96,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
                 if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2: lot = {0}", sLotNo);
                 // The machine number comes from the textbox rather than from sMachineNo, and the
                 // carrier is always "CAR_001".
-                startMachineProductionLoop(tb_EQ1_MachineID.Text, sLotNo, sOP, "CAR_001", PlanOutQty);
+                startMachineProductionLoop((string)this.Invoke(new Func<string>(() => tb_EQ1_MachineID.Text)), sLotNo, sOP, "CAR_001", PlanOutQty);
                 if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.3: lot = {0}", sLotNo);
             }
         }
@@ -124,7 +126,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
                     m_ius.sendMachineProduction(sMachineNo, sPlotNo, sCarrierNo, temp);
                     if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).1");
                     //send over Web-Service. Core -> IOSAdmin.
-                    m_ius.addMachineProductionOutput(sPlotNo, sOP, DateTime.Now, TotalProductionQty, temp, 0.0, tb_EQ1_OperatorNo.Text);
+                    m_ius.addMachineProductionOutput(sPlotNo, sOP, DateTime.Now, TotalProductionQty, temp, 0.0, m_sOperatorNo);
                     if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).2");
                     // The total grows only after both reports for this step have been sent.
                     nCurrentQty += temp;
@@ -147,8 +149,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             m_thdMachineProduction.ApartmentState = ApartmentState.MTA;
             // The thread is also kept in m_lsthdAll, so it stays referenced after
             // m_thdMachineProduction is cleared at the end of the loop.
-            m_thdMachineProduction.Start(this);
             m_lsthdAll.Add(m_thdMachineProduction);
+            m_thdMachineProduction.Start(this);
             if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1 (leave)");
         }
 
@@ -189,14 +191,15 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             }
             else
             {
+                double value;
+                if (!double.TryParse(tb_EQ1_Arg1_Value.Text, out value))
+                    return;
                 // Dictionary.Remove on a missing key returns false and does not throw, so this
                 // also works when no ID was recorded.
                 m_dicsoParam.Remove(m_sEQ1_Arg1_ID_Last);
                 m_sEQ1_Arg1_ID_Last = tb_EQ1_Arg1_ID.Text;
                 m_dicsoParam.Add(m_sEQ1_Arg1_ID_Last, tb_EQ1_Arg1_Value.Text);
-                // double.Parse throws on text that is not numeric, and the key change has already
-                // been stored by then.
-                EQ1_Parameters_Change(m_sEQ1_Arg1_ID_Last, double.Parse(tb_EQ1_Arg1_Value.Text));
+                EQ1_Parameters_Change(m_sEQ1_Arg1_ID_Last, value);
             }
         }
 
@@ -204,14 +207,16 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         {
             tb_EQ1_Arg1_Value.Text = tb_EQ1_Arg1_Value.Text.Trim();
 
-            // A value edited while its ID is empty is kept only in the textbox.
-            if (String.IsNullOrEmpty(m_sEQ1_Arg1_ID_Last))
+            // A value edited while its ID is empty, or one that is not a number, is kept only in the
+            // textbox.
+            double value;
+            if (String.IsNullOrEmpty(m_sEQ1_Arg1_ID_Last) || !double.TryParse(tb_EQ1_Arg1_Value.Text, out value))
                 return;
 
             // Removing and then adding replaces the stored value under the same key.
             m_dicsoParam.Remove(m_sEQ1_Arg1_ID_Last);
             m_dicsoParam.Add(m_sEQ1_Arg1_ID_Last, tb_EQ1_Arg1_Value.Text);
-            EQ1_Parameters_Change(m_sEQ1_Arg1_ID_Last, double.Parse(tb_EQ1_Arg1_Value.Text));
+            EQ1_Parameters_Change(m_sEQ1_Arg1_ID_Last, value);
         }
 
         private void tb_EQ1_Arg2_ID_Leave(object sender, EventArgs e)
@@ -231,10 +236,13 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             }
             else
             {
+                double value;
+                if (!double.TryParse(tb_EQ1_Arg2_Value.Text, out value))
+                    return;
                 m_dicsoParam.Remove(m_sEQ1_Arg2_ID_Last);
                 m_sEQ1_Arg2_ID_Last = tb_EQ1_Arg2_ID.Text;
                 m_dicsoParam.Add(m_sEQ1_Arg2_ID_Last, tb_EQ1_Arg2_Value.Text);
-                EQ1_Parameters_Change(m_sEQ1_Arg2_ID_Last, double.Parse(tb_EQ1_Arg2_Value.Text));
+                EQ1_Parameters_Change(m_sEQ1_Arg2_ID_Last, value);
 
             }
         }
@@ -243,12 +251,13 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         {
             tb_EQ1_Arg2_Value.Text = tb_EQ1_Arg2_Value.Text.Trim();
 
-            if (String.IsNullOrEmpty(m_sEQ1_Arg2_ID_Last))
+            double value;
+            if (String.IsNullOrEmpty(m_sEQ1_Arg2_ID_Last) || !double.TryParse(tb_EQ1_Arg2_Value.Text, out value))
                 return;
 
             m_dicsoParam.Remove(m_sEQ1_Arg2_ID_Last);
             m_dicsoParam.Add(m_sEQ1_Arg2_ID_Last, tb_EQ1_Arg2_Value.Text);
-            EQ1_Parameters_Change(m_sEQ1_Arg2_ID_Last, double.Parse(tb_EQ1_Arg2_Value.Text));
+            EQ1_Parameters_Change(m_sEQ1_Arg2_ID_Last, value);
         }
 
         private void tb_EQ1_Arg3_ID_Leave(object sender, EventArgs e)
@@ -268,10 +277,13 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             }
             else
             {
+                double value;
+                if (!double.TryParse(tb_EQ1_Arg3_Value.Text, out value))
+                    return;
                 m_dicsoParam.Remove(m_sEQ1_Arg3_ID_Last);
                 m_sEQ1_Arg3_ID_Last = tb_EQ1_Arg3_ID.Text;
                 m_dicsoParam.Add(m_sEQ1_Arg3_ID_Last, tb_EQ1_Arg3_Value.Text);
-                EQ1_Parameters_Change(m_sEQ1_Arg3_ID_Last, double.Parse(tb_EQ1_Arg3_Value.Text));
+                EQ1_Parameters_Change(m_sEQ1_Arg3_ID_Last, value);
             }
         }
 
@@ -279,25 +291,30 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         {
             tb_EQ1_Arg3_Value.Text = tb_EQ1_Arg3_Value.Text.Trim();
 
-            if (String.IsNullOrEmpty(m_sEQ1_Arg3_ID_Last))
+            double value;
+            if (String.IsNullOrEmpty(m_sEQ1_Arg3_ID_Last) || !double.TryParse(tb_EQ1_Arg3_Value.Text, out value))
                 return;
 
             m_dicsoParam.Remove(m_sEQ1_Arg3_ID_Last);
             m_dicsoParam.Add(m_sEQ1_Arg3_ID_Last, tb_EQ1_Arg3_Value.Text);
-            EQ1_Parameters_Change(m_sEQ1_Arg3_ID_Last, double.Parse(tb_EQ1_Arg3_Value.Text));
+            EQ1_Parameters_Change(m_sEQ1_Arg3_ID_Last, value);
         }
 
         /// <summary>
-        /// The full parameter set is sent first, then the single change. Both reports read the
-        /// recipe combo boxes through SelectedItem, so a selection must exist; the Load handler
-        /// sets one.
+        /// The full parameter set is sent first, then the single change, with the recipe as picked
+        /// or typed in its combo boxes; the Load handler picks the first ones.
         /// </summary>
         private void EQ1_Parameters_Change(string sArgID, double ArgValue)
         {
             IBrinotiaSCADA ist = new IBrinotiaSCADAImpl();
 
             ist.sendMachineParameters(tb_EQ1_MachineID.Text, m_dicsoParam);
-            ist.addMachineParameterChange(tb_EQ1_MachineID.Text, DateTime.Now, sArgID, ArgValue, cb_EQ1_RecipeNo.SelectedItem.ToString(), cb_EQ1_RecipeVersion.SelectedItem.ToString(), "0", string.Empty);
+            ist.addMachineParameterChange(tb_EQ1_MachineID.Text, DateTime.Now, sArgID, ArgValue, cb_EQ1_RecipeNo.Text, cb_EQ1_RecipeVersion.Text, "0", string.Empty);
+        }
+
+        private void tb_EQ1_OperatorNo_TextChanged(object sender, EventArgs e)
+        {
+            m_sOperatorNo = tb_EQ1_OperatorNo.Text;
         }
 
         private void cb_EQ1_Status_SelectedIndexChanged(object sender, EventArgs e)
@@ -307,7 +324,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
 
         /// <summary>
         /// Status goes to the core first and is then logged through the web service. The log uses
-        /// the operator number currently in the textbox.
+        /// the operator number currently in the textbox, as tb_EQ1_OperatorNo_TextChanged keeps it.
         /// </summary>
         private void doMachineStatusChange(string sMachineNo, int MachineStatus)
         {
@@ -318,7 +335,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             if (m_A4) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.2");
 
             //send over Web-Service. Core -> IOSAdmin.
-            m_ius.addMachineStatusChange(sMachineNo, DateTime.Now, MachineStatus, tb_EQ1_OperatorNo.Text);
+            m_ius.addMachineStatusChange(sMachineNo, DateTime.Now, MachineStatus, m_sOperatorNo);
 
             if (m_A4) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.3");
         }
@@ -732,6 +749,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             this.tb_EQ1_OperatorNo.Name = "tb_EQ1_OperatorNo";
             this.tb_EQ1_OperatorNo.Size = new System.Drawing.Size(100, 22);
             this.tb_EQ1_OperatorNo.TabIndex = 0;
+            this.tb_EQ1_OperatorNo.TextChanged += new System.EventHandler(this.tb_EQ1_OperatorNo_TextChanged);
             this.tb_EQ1_OperatorNo.Text = "10733";
             // 
             // tb_EQ1_Actual_Cou

@@ -5,6 +5,7 @@ using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Web;
 
 using vs.com.dalbero.easbg.easbu.dci.ped.itf;
@@ -74,8 +75,8 @@ VALUES (:LotNo, :OPNo, :EventTime, :InputQty, :GOODQTY, :SCRAPQTY,
 
         /// <summary>
         /// Records a machine parameter change. It updates or inserts the current value, closes the
-        /// previous log entry, and appends a new log entry, all in one transaction. It returns 2 or
-        /// 0 as described at iRet, and 0 on any exception.
+        /// previous log entry, and appends a new log entry, all in one transaction. It returns 2 when
+        /// the current value was stored and its log written, and 0 on any exception.
         /// </summary>
         public int addMachineParameterChange(string sMachineNo, DateTime dtChange, string sAlteredArgID, double NewArgValue, string sRecipeNo, string sRecipeVersion, string sStatus, string sAbnormalCode)
         {
@@ -102,11 +103,10 @@ SET ParameterValue=:ParameterValue, EQPParamDate=:EQPParamDate, RecipeNo=:Recipe
     report_stus=:report_stus, abnormal_no=:abnormal_no
 WHERE EquipmentNo=:EquipmentNo AND ParameterNo=:ParameterNo
 ");
-                // No existing row means the parameter is new for this machine, so it is inserted.
-                // iRet then stays 0, and the caller gets 0 even though the insert and log both
-                // succeeded.
+                // No existing row means the parameter is new for this machine, so it is inserted,
+                // and its row count becomes the return basis.
                 if (iRet == 0)
-                    ioConn.executeUpdate(@"
+                    iRet = ioConn.executeUpdate(@"
 INSERT INTO tbleqpparameterbasis (EquipmentNo, ParameterNo, ParameterValue, EQPParamDate, RecipeNo, RecipeVersion,
     report_stus, abnormal_no)
 VALUES (:EquipmentNo, :ParameterNo, :ParameterValue, :EQPParamDate, :RecipeNo, :RecipeVersion,
@@ -175,10 +175,9 @@ SET EQUIPMENTSTATE=:EQUIPMENTSTATE, STARTTIME=:STARTTIME
 WHERE EQUIPMENTNO=:EQUIPMENTNO
 ");
                 // Zero rows updated means the machine has no current-state row yet, so one is
-                // inserted. In that case iRet stays 0 and the method returns 0 even when every
-                // statement succeeds.
+                // inserted, and its row count becomes the return basis.
                 if (iRet == 0)
-                    ioConn.executeUpdate(@"
+                    iRet = ioConn.executeUpdate(@"
 INSERT INTO tblemsequipmentstate (EQUIPMENTNO, EQUIPMENTSTATE, STARTTIME,
     UserNo)
 VALUES (:EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
@@ -199,11 +198,10 @@ WHERE EQUIPMENTNO=:EQUIPMENTNO AND EQPSERIALNO in
 ");
                 }
 
-                // The serial is the change time to the millisecond plus a two-digit suffix from a
+                // The serial is the change time to the millisecond plus a six-digit suffix from a
                 // per-instance counter, e.g. 2024-03-05 14:07:09.123 with counter 7 gives
-                // "20240305140709123" + "07". Past 99 the suffix grows to three digits, and the
-                // counter is not reset.
-                ioConn.addParameter("EQPSERIALNO", DbType.String, dtChange.ToString("yyyyMMddHHmmssfff") + (++m_CouSerial).ToString("00"));
+                // "20240305140709123" + "000007", so serials of the same time still sort in order.
+                ioConn.addParameter("EQPSERIALNO", DbType.String, dtChange.ToString("yyyyMMddHHmmssfff") + Interlocked.Increment(ref m_CouSerial).ToString("000000"));
                 ioConn.executeUpdate(@"
 INSERT INTO tblemsequipmentstatelog (EQPSERIALNO, EQUIPMENTNO, EQUIPMENTSTATE, STARTTIME,
     UserNo)
@@ -225,10 +223,10 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         }
 
         /// <summary>
-        /// This field is incremented from addMachineStatusChange without locking. volatile does not
-        /// make ++ atomic, so concurrent calls could produce the same suffix.
+        /// Incremented atomically from addMachineStatusChange, so concurrent calls get their own
+        /// suffix.
         /// </summary>
-        private volatile int m_CouSerial = 0;
+        private int m_CouSerial = 0;
         /// <summary>
         /// Console tracing switch for invokeSrv, off by default.
         /// </summary>
@@ -242,7 +240,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         /// Entry point for XML requests from the integration platform. It dispatches on the key of
         /// the first parameter in the first data_request of the first payload. It returns an empty
         /// string on null or empty input and on any exception, including a malformed request or
-        /// missing elements.
+        /// missing elements, which it writes to the console.
         /// </summary>
         public string invokeSrv(string xml)
         {
@@ -280,8 +278,9 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
                 string outXml = outWriter.ToString();
                 return outXml;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine("SCADA.invokeSrv: failed: {0}", ex);
             }
             return "";
         }
@@ -433,9 +432,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             initialize();
             RemoteAPI remoteApi = new RemoteAPI();
             DateTime now = DateTime.Now;
-            // The host timestamp uses "hh", a 12-hour clock, while report_datetime uses "HH". The
-            // two are not interchangeable.
-            string timestamp = now.ToString("yyyyMMddhhmmssfff");
+            string timestamp = now.ToString("yyyyMMddHHmmssfff");
             // The request key is the MD5 of this host/service fragment. Its attribute values must
             // match those set on rh and rs below, or the key will not describe the request.
             string param = String.Format("<host prod=\"{0}\" ver=\"{1}\" ip=\"{2}\" id=\"{3}\" acct=\"{4}\" timestamp=\"{5}\" /><service prod=\"{6}\" id=\"{7}\" name=\"{8}\" srvver=\"{9}\" />",
@@ -527,6 +524,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             // synchronized call until it is dismissed. A reply that cannot be deserialized throws
             // out of the method.
             string ack = client.invokeSrv(xml);
+            client.Close();
             XmlSerializer sAck = new XmlSerializer(typeof(UTTRequestACK));
             StringReader rAck = new StringReader(ack);
             UTTRequestACK requestAck = sAck.Deserialize(rAck) as UTTRequestACK;
@@ -544,7 +542,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             initialize();
             RemoteAPI remoteApi = new RemoteAPI();
             DateTime now = DateTime.Now;
-            string timestamp = now.ToString("yyyyMMddhhmmssfff");
+            string timestamp = now.ToString("yyyyMMddHHmmssfff");
             string param = String.Format("<host prod=\"{0}\" ver=\"{1}\" ip=\"{2}\" id=\"{3}\" acct=\"{4}\" timestamp=\"{5}\" /><service prod=\"{6}\" id=\"{7}\" name=\"{8}\" srvver=\"{9}\" />",
                 "IIOTclient",
                 "1.0",
@@ -622,6 +620,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             string xml = writer.ToString();
             IntegrationEntryClient client = new IntegrationEntryClient();
             string ack = client.invokeSrv(xml);
+            client.Close();
             XmlSerializer sAck = new XmlSerializer(typeof(UTTRequestACK));
             StringReader rAck = new StringReader(ack);
             UTTRequestACK requestAck = sAck.Deserialize(rAck) as UTTRequestACK;
@@ -639,7 +638,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             initialize();
             RemoteAPI remoteApi = new RemoteAPI();
             DateTime now = DateTime.Now;
-            string timestamp = now.ToString("yyyyMMddhhmmssfff");
+            string timestamp = now.ToString("yyyyMMddHHmmssfff");
             string param = String.Format("<host prod=\"{0}\" ver=\"{1}\" ip=\"{2}\" id=\"{3}\" acct=\"{4}\" timestamp=\"{5}\" /><service prod=\"{6}\" id=\"{7}\" name=\"{8}\" srvver=\"{9}\" />",
                 "IIOTclient",
                 "1.0",
@@ -725,6 +724,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             string xml = writer.ToString();
             IntegrationEntryClient client = new IntegrationEntryClient();
             string ack = client.invokeSrv(xml);
+            client.Close();
             XmlSerializer sAck = new XmlSerializer(typeof(UTTRequestACK));
             StringReader rAck = new StringReader(ack);
             UTTRequestACK requestAck = sAck.Deserialize(rAck) as UTTRequestACK;
@@ -733,16 +733,19 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         }
 
         /// <summary>
-        /// Forwards the XML built by UAService as is; the ack is not checked.
+        /// Forwards the XML built by UAService as is; the ack is not checked. Nothing is sent when
+        /// the machine could not be read.
         /// </summary>
         public void sendProductionData()
         {
             initialize();
             UAService svc = new UAService();
             string xml = svc.MachineDataUpdateXml();
+            if (xml == null) return;
 
             IntegrationEntryClient client = new IntegrationEntryClient();
             string ack = client.invokeSrv(xml);
+            client.Close();
         }
 
         /// <summary>

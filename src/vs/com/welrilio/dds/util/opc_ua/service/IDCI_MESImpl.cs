@@ -62,6 +62,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
         [MethodImpl(MethodImplOptions.Synchronized)]
         UTTResponse handleChangeMachineProduction(UTTRequest req, RemoteAPI api)
         {
+            string sError = null;
             try
             {
                 var massage = req.payload[0].data_request[0].parameter[0];
@@ -94,8 +95,9 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                sError = ex.Message;
             }
 
             // dummy回應
@@ -110,9 +112,9 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
 
             responsePayloadParamData_responseExecution exec = new responsePayloadParamData_responseExecution();
             responsePayloadParamData_responseExecutionStatus status = new responsePayloadParamData_responseExecutionStatus();
-            status.code = "0";
+            status.code = sError == null ? "0" : "-1";
             status.sql_code = "0";
-            status.description = "";
+            status.description = sError ?? "";
             exec.status = new responsePayloadParamData_responseExecutionStatus[] { status };
 
             payload.data_response = new responsePayloadParamData_responseExecution[] { exec };
@@ -236,7 +238,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             #endregion
             RemoteAPI api = new RemoteAPI();
             DateTime now = DateTime.Now;
-            string timestamp = now.ToString("yyyyMMddhhmmssfff");
+            string timestamp = now.ToString("yyyyMMddHHmmssfff");
             string tp = string.Format(@"<host prod=""{0}"" ver=""{1}"" ip=""{2}"" id=""{3}"" acct=""{4}"" timestamp=""{5}"" /><service prod=""{6}"" ip=""{10}"" id=""{7}"" name=""{8}"" srvver=""{9}"" />", "MESclient01", "1.0", util.IntegrationPlatformCommon.GetLocalIp(), "MESclient01", "10733", timestamp, "IIOTclient01", "IIOTclient01",api.RemoteCommand, "1.0",util.IntegrationPlatformCommon.GetLocalIp());
 
             string key = util.IntegrationPlatformCommon.CreateMD5(tp);
@@ -312,6 +314,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
 
             vs.IPService.IntegrationEntryClient client = new vs.IPService.IntegrationEntryClient();
             string rp = client.invokeSrv(sreq);
+            client.Close();
 
             // 讀取回應, 檢查是否成功
             XmlSerializer xsres = new XmlSerializer(typeof(IPSyncRequestACK));
@@ -337,7 +340,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             #endregion
             RemoteAPI api = new RemoteAPI();
             DateTime now = DateTime.Now;
-            string timestamp = now.ToString("yyyyMMddhhmmssfff");
+            string timestamp = now.ToString("yyyyMMddHHmmssfff");
             string tp = string.Format(@"<host prod=""{0}"" ver=""{1}"" ip=""{2}"" id=""{3}"" acct=""{4}"" timestamp=""{5}"" /><service prod=""{6}"" ip=""{10}"" id=""{7}"" name=""{8}"" srvver=""{9}"" />", "MESclient01", "1.0", util.IntegrationPlatformCommon.GetLocalIp(), "MESclient01", "10733", timestamp, "IIOTclient01", "IIOTclient01", api.MachineDataDownload, "1.0",util.IntegrationPlatformCommon.GetLocalIp());
 
             string key = util.IntegrationPlatformCommon.CreateMD5(tp);
@@ -429,6 +432,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
 
             vs.IPService.IntegrationEntryClient client = new vs.IPService.IntegrationEntryClient();
             string rp = client.invokeSrv(sreq);
+            client.Close();
 
             // 讀取回應, 檢查是否成功
             XmlSerializer xsres = new XmlSerializer(typeof(IPSyncRequestACK));

@@ -22,9 +22,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             initialize();
             RemoteAPI cc = new RemoteAPI();
             DateTime n = DateTime.Now;
-            // "hh" is the 12-hour clock with no AM/PM marker, so morning and afternoon times share
-            // the same text; the same value feeds both the hashed header and the host timestamp.
-            String time = n.ToString("yyyyMMddhhmmssfff");
+            // The same value feeds both the hashed header and the host timestamp.
+            String time = n.ToString("yyyyMMddHHmmssfff");
             // The header string repeats the host and service values assigned below; the MD5 key is
             // computed over it, so any change to one side must be matched on the other or the key
             // no longer matches the request body.
@@ -121,10 +120,11 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             serializerReceive.Serialize(sw, request);
             String sendMsg = sw.ToString();
 
-            // A new WCF client is created on each call and is never closed.
+            // A new WCF client is created on each call and closed after it.
             IntegrationEntryClient client = new IntegrationEntryClient();
             //和中台介接 
             String ACK = client.invokeSrv(sendMsg);
+            client.Close();
             XmlSerializer xmlFormat = new XmlSerializer(typeof(IPSyncRequestACK));
             
             StringReader ackSw = new StringReader(ACK);

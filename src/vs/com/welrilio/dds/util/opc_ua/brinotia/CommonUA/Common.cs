@@ -180,11 +180,11 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
                         _server.Connect = true;
                         result = true;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                         {
                             // If an earlier Connect had succeeded, the old session is closed
-                            // before the flag is cleared. The exception itself is not passed to
-                            // MessageNotice.
+                            // before the flag is cleared.
+                            MessageNotice.Invoke(string.Format("連線失敗。{0}", ex.ToString()));
                             if (_server.Connect)
                             {
                                 Disconnect();
@@ -299,6 +299,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
                     {
                         itemValue = new ItemValue();
                         itemValue.itemName = itemPath;
+                        itemValue.itemPath = itemPath;
                         itemValue.value = dataValues[0].Value;
                         // A null node value makes GetType throw, so the read returns null instead
                         // of an ItemValue.
@@ -352,9 +353,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
                     //寫入點位值
                     _server.Wrapper.WriteValues(writeNodeIds, writeValues, out results);
 
-                    // Success means at least one status code came back. The individual status
-                    // codes are not inspected.
-                    if (results != null && results.Count > 0)
+                    // Success means the server's status code for the node is good.
+                    if (results != null && results.Count > 0 && StatusCode.IsGood(results[0]))
                     {
                         result = true;
                         writeNodeIds = null;

@@ -19,7 +19,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
         /// <summary>
         /// Reads six nodes and packs them into one publish request. The field indexes below follow
         /// the order of this node list, so reordering or inserting a node changes which value lands
-        /// in which field.
+        /// in which field. It returns null when the read fails or misses a node.
         /// </summary>
         public string MachineDataUpdateXml()
         {
@@ -34,11 +34,12 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
                     "ns=2;s=Demo.Static.Scalar.Int32",
                     "ns=2;s=Demo.Static.Scalar.Int64",
                 });
+            if (readItem.ResultData == null || readItem.ResultData.Count < 6) return null;
             // Byte arrays print as hyphenated hex pairs, for example 0A-FF. Other values print
             // through their own formatting.
             foreach (var item in readItem.ResultData)
                 Console.WriteLine("UAService\\MachineDataUpdateXml(): Item = {0}, Path = {2}, Value = {3}/{4}/{5}, Attribute = {6}/{7}/{8}", 
-                    item.itemId, item.itemName, item.itemName,
+                    item.itemId, item.itemName, item.itemPath,
                     (item.value is byte[]) ? BitConverter.ToString((byte[])item.value) : item.value, 
                     item.dataType, item.quality, 
                     item.accessLevel, item.timeStamp, item.subscriptionId);
@@ -47,9 +48,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
             // Local time, taken once. It feeds both the message id and report_datetime, so the two
             // always describe the same instant.
             DateTime reportTime = DateTime.Now;
-            // "hh" is the 12-hour hour, so 14:05 writes 02 here. report_datetime below uses "HH"
-            // and writes 14.
-            string messageID = reportTime.ToString("yyyyMMddhhmmssfff");
+            string messageID = reportTime.ToString("yyyyMMddHHmmssfff");
             // This string must match the host and service attributes set below value for value,
             // because the request key is its hash. Change a value in one place and change it in
             // the other too.
@@ -209,6 +208,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
             }
             catch (Exception ex)
             {
+                _server.Disconnect();
                 result.ResultData = null;
                 result.Message = string.Format("未知的錯誤。{0}", ex.ToString());
                 result.Code = "E00000";
