@@ -24,7 +24,7 @@ namespace Tests
         {
             Sql("TRUNCATE tblgwipserver, tblusrusergroup, tblusruserbasis, tblusrgroupbasis, TBLWIPCONT_PARTIALOUT, tbleqpparameterbasis, tbleqpparameterbasislog, tblemsequipmentstate, tblemsequipmentstatelog");
             IDCITask task = DCIHost.Host.Start();
-            Until(() => new[] { "m_erpf", "m_dcimesf", "m_usf" }.All(f => Field<Form>(task, f) != null && Field<Form>(task, f).IsHandleCreated), "the three windows");
+            Until(() => new[] { "m_erpf", "m_dcimesf", "m_scadaf" }.All(f => Field<Form>(task, f) != null && Field<Form>(task, f).IsHandleCreated), "the three windows");
             return task;
         });
 
@@ -32,7 +32,7 @@ namespace Tests
         public static EntryPoint EntryPoint { get { return (EntryPoint)Task; } }
         public static Form ERP { get { return Field<Form>(Task, "m_erpf"); } }
         public static Form MES { get { return Field<Form>(Task, "m_dcimesf"); } }
-        public static Form SCADA { get { return Field<Form>(Task, "m_usf"); } }
+        public static Form SCADA { get { return Field<Form>(Task, "m_scadaf"); } }
 
         public static T Field<T>(object owner, string name)
         {

@@ -22,7 +22,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
     {
         //窗體
         private ERPForm m_erpf;
-        private SCADAForm m_usf;
+        private SCADAForm m_scadaf;
         private DCI_MESForm m_dcimesf;
         private Thread m_thdERPForm, m_thdDCI_MESForm, m_thdBrinotiaSCADAForm;
         private IDCIApplication m_idciaForWCF;
@@ -68,8 +68,8 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                m_usf = new SCADAForm();
-                Application.Run(m_usf);
+                m_scadaf = new SCADAForm();
+                Application.Run(m_scadaf);
             });
             m_thdBrinotiaSCADAForm.Name = "BrinotiaSCADAForm";
             m_thdBrinotiaSCADAForm.SetApartmentState(ApartmentState.STA);
@@ -136,10 +136,10 @@ namespace vs.com.welrilio.dds.util.opc_ua
             {
                 m_erpf.Invoke(new Action(() => { m_erpf.Close(); }));
             }
-            SpinWait.SpinUntil(() => (m_usf != null && m_usf.IsHandleCreated) || !m_thdBrinotiaSCADAForm.IsAlive);
-            if (m_thdBrinotiaSCADAForm.IsAlive && !m_usf.IsDisposed)
+            SpinWait.SpinUntil(() => (m_scadaf != null && m_scadaf.IsHandleCreated) || !m_thdBrinotiaSCADAForm.IsAlive);
+            if (m_thdBrinotiaSCADAForm.IsAlive && !m_scadaf.IsDisposed)
             {
-                m_usf.Invoke(new Action(() => { m_usf.Close(); }));
+                m_scadaf.Invoke(new Action(() => { m_scadaf.Close(); }));
             }
             SpinWait.SpinUntil(() => (m_dcimesf != null && m_dcimesf.IsHandleCreated) || !m_thdDCI_MESForm.IsAlive);
             if (m_thdDCI_MESForm.IsAlive && !m_dcimesf.IsDisposed)
@@ -166,9 +166,9 @@ namespace vs.com.welrilio.dds.util.opc_ua
             try
             {
                 //1.呼叫IPService Service. for get Product List
-                IPService.IntegrationEntryClient intergationEntryClient = new IPService.IntegrationEntryClient();
-                var product_list_xml = intergationEntryClient.getProdList();
-                intergationEntryClient.Close();
+                IPService.IntegrationEntryClient integrationEntryClient = new IPService.IntegrationEntryClient();
+                var product_list_xml = integrationEntryClient.getProdList();
+                integrationEntryClient.Close();
 
                 System.Xml.XmlDocument productListDoc = new System.Xml.XmlDocument();
                 productListDoc.LoadXml(product_list_xml);
@@ -213,8 +213,8 @@ namespace vs.com.welrilio.dds.util.opc_ua
             try
             {
                 //1.呼叫IPService Service. for get Product List
-                IPService.IntegrationEntryClient intergationEntryClient = new IPService.IntegrationEntryClient();
-                var product_list_xml = intergationEntryClient.getProdList();
+                IPService.IntegrationEntryClient integrationEntryClient = new IPService.IntegrationEntryClient();
+                var product_list_xml = integrationEntryClient.getProdList();
 
                 System.Xml.XmlDocument productListDoc = new System.Xml.XmlDocument();
                 productListDoc.LoadXml(product_list_xml);
@@ -225,7 +225,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                     if (productNode.LocalName == "prod" && prdIP == "10.40.80.101")
                     {
                         Console.WriteLine("EntryPoint.getIPProdoductList(): prod info> name = {0}, ver = {1}, ip = {2}, id = {3}, wsdl = {4}", new object[] { productNode.GetAttribute("name"), productNode.GetAttribute("ver"), prdIP, productNode.GetAttribute("id"), productNode.GetAttribute("wsdl") });
-                        var service_list_xml = intergationEntryClient.getSrv(string.Format(@"<request><host prod=""{0}"" ip=""{1}"" id=""{2}""/></request>", productNode.GetAttribute("name"), prdIP, productNode.GetAttribute("id")));
+                        var service_list_xml = integrationEntryClient.getSrv(string.Format(@"<request><host prod=""{0}"" ip=""{1}"" id=""{2}""/></request>", productNode.GetAttribute("name"), prdIP, productNode.GetAttribute("id")));
                         xmlDoc.LoadXml(service_list_xml);
                         foreach (System.Xml.XmlElement serviceNode in xmlDoc.SelectSingleNode("response/payload").ChildNodes)
                         {
@@ -239,7 +239,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                         }
                     }
                 }
-                intergationEntryClient.Close();
+                integrationEntryClient.Close();
 
             }
             catch (Exception ex)
@@ -378,7 +378,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 return new model.iiot_gw.LoginResponse(-1, null, null, "帳號不存在or密碼不正確");
         }
 
-        public vs.com.welrilio.dds.util.opc_ua.itf.IIIOTServer IMyApp
+        public vs.com.welrilio.dds.util.opc_ua.itf.IIIOTServer ServerApp
         {
             get
             {
@@ -395,12 +395,12 @@ namespace vs.com.welrilio.dds.util.opc_ua
 
         public void updatePlanOut(string sMachineNo, int PlanOutQty, string sLotNo, string sOP, DateTime dtReport)
         {
-            m_usf.updatePLanOut(sMachineNo, PlanOutQty, sLotNo, sOP, dtReport);
+            m_scadaf.updatePlanOut(sMachineNo, PlanOutQty, sLotNo, sOP, dtReport);
         }
 
         public void resetMachineCou(string sMachineNo, DateTime dtReport)
         {
-            m_usf.resetMachineCou(sMachineNo, dtReport);
+            m_scadaf.resetMachineCou(sMachineNo, dtReport);
         }
 
         public void updateMachineParameter(string sMachineNo, string sParamID, string sParamValue)
@@ -408,9 +408,9 @@ namespace vs.com.welrilio.dds.util.opc_ua
             m_dcimesf.updateMachineParameter(sMachineNo, sParamID, sParamValue);
         }
 
-        public void updateMachineStatus(string sMachineNo, int MachineStaus)
+        public void updateMachineStatus(string sMachineNo, int MachineStatus)
         {
-            m_dcimesf.updateMachineStatus(sMachineNo, MachineStaus);
+            m_dcimesf.updateMachineStatus(sMachineNo, MachineStatus);
         }
     }//public class EntryPoint : DCIApplicationBase
 }//namespace vs.com.welrilio.dds.util.opc_ua

@@ -3,7 +3,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.itf
     using System;
 
     /// <summary>
-    /// The task as its services reach it (IMyApp): what the MES and SCADA services hand on to the
+    /// The task as its services reach it (ServerApp): what the MES and SCADA services hand on to the
     /// MES GUI and the SCADA UI.
     /// </summary>
     public interface IIIOTServer : IOPC_UAServer

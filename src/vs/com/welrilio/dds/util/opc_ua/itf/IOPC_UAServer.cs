@@ -8,7 +8,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.itf {
         /// 更新机台状态
         /// </summary>
         /// <param name="sMachineNo">机台编码</param>
-        /// <param name="MachineStaus">机台状态</param>
-        void updateMachineStatus(string sMachineNo, int MachineStaus);
+        /// <param name="MachineStatus">机台状态</param>
+        void updateMachineStatus(string sMachineNo, int MachineStatus);
     }
 }

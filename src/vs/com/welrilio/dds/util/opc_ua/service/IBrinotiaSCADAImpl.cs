@@ -230,11 +230,11 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         /// <summary>
         /// Console tracing switch for invokeSrv, off by default.
         /// </summary>
-        private bool m_A0 = false;
+        private bool m_bTraceInvokeSrv = false;
         /// <summary>
         /// Console tracing switch for handleMachineStart, on by default.
         /// </summary>
-        private bool m_A1 = true;
+        private bool m_bTraceMachineStart = true;
 
         /// <summary>
         /// Entry point for XML requests from the integration platform. It dispatches on the key of
@@ -249,32 +249,32 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
                 if (string.IsNullOrEmpty(xml))
                     return string.Empty;
 
-                if (m_A0) Console.WriteLine("SCADA.invokeSrv: 1");
+                if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 1");
                 RemoteAPI remoteApi = new RemoteAPI();
                 XmlSerializer serializer = new XmlSerializer(typeof(UTTRequest));
                 StringReader reader = new StringReader(xml);
                 UTTRequest request = serializer.Deserialize(reader) as UTTRequest;
-                if (m_A0) Console.WriteLine("SCADA.invokeSrv: 2: key = {0}", request.payload[0].data_request[0].parameter[0].key);
+                if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 2: key = {0}", request.payload[0].data_request[0].parameter[0].key);
 
                 UTTResponse response = null;
                 // Unknown keys leave response null, and null is then serialized as the reply.
                 switch (request.payload[0].data_request[0].parameter[0].key)
                 {
                     case "remote.command2": 
-                        if (m_A0) Console.WriteLine("SCADA.invokeSrv: 2-1");
+                        if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 2-1");
                         response = handleRemoteCommand(request, remoteApi);
                         break;
                     case "production.edc.download2":
-                        if (m_A0) Console.WriteLine("SCADA.invokeSrv: 2-2");
+                        if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 2-2");
                         response = handleMachineStart(request, remoteApi);
                         break;
                 }
 
-                if (m_A0) Console.WriteLine("SCADA.invokeSrv: 3");
+                if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 3");
                 XmlSerializer outSerializer = new XmlSerializer(typeof(UTTResponse));
                 StringWriter outWriter = new StringWriter();
                 outSerializer.Serialize(outWriter, response);
-                if (m_A0) Console.WriteLine("SCADA.invokeSrv: 4");
+                if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 4");
                 string outXml = outWriter.ToString();
                 return outXml;
             }
@@ -322,7 +322,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
                 // commands get the same success reply.
                 if (!string.IsNullOrEmpty(machineNo))
                     if (commandNo == "001")
-                        IMyApp.resetMachineCou(machineNo, reportTime);
+                        ServerApp.resetMachineCou(machineNo, reportTime);
             }
 
             UTTResponse response = new UTTResponse();
@@ -347,7 +347,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private UTTResponse handleMachineStart(UTTRequest req, RemoteAPI api)
         {
-            if (m_A1) Console.WriteLine("SCADA.invokeSrv: 2-2.1 ({0})", req.id);
+            if (m_bTraceMachineStart) Console.WriteLine("SCADA.invokeSrv: 2-2.1 ({0})", req.id);
             requestPayloadParamData_requestDatainfoParameter para = req.payload[0].data_request[0].parameter[0];
             if (para.key == config.IntegrationPlatformCommon.convertToReceivedKey(api.MachineDataDownload))
             {
@@ -380,12 +380,12 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
                 // Int32.Parse throws on a non-integer PlanOut, which results in an empty reply.
                 if (!string.IsNullOrEmpty(machineNo) && !string.IsNullOrEmpty(planOut))
                 {
-                    if (m_A1) Console.WriteLine("SCADA.invokeSrv: 2-2.2");
-                    IMyApp.updatePlanOut(machineNo, Int32.Parse(planOut), plotNo, op, reportTime);
+                    if (m_bTraceMachineStart) Console.WriteLine("SCADA.invokeSrv: 2-2.2");
+                    ServerApp.updatePlanOut(machineNo, Int32.Parse(planOut), plotNo, op, reportTime);
                 }
             }
 
-            if (m_A1) Console.WriteLine("SCADA.invokeSrv: 2-2.3");
+            if (m_bTraceMachineStart) Console.WriteLine("SCADA.invokeSrv: 2-2.3");
             UTTResponse response = new UTTResponse();
             response.srvver = "1.0";
             response.srvcode = "000";
@@ -402,7 +402,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
             data_response.status = new responsePayloadParamData_responseExecutionStatus[] { dataResponseStatus };
             responsePayload.data_response = new responsePayloadParamData_responseExecution[] { data_response };
             response.payload = new responsePayloadParam[] { responsePayload };
-            if (m_A1) Console.WriteLine("SCADA.invokeSrv: 2-2.4");
+            if (m_bTraceMachineStart) Console.WriteLine("SCADA.invokeSrv: 2-2.4");
             return response;
         }
 
@@ -775,7 +775,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
         /// <summary>
         /// Resolved from the Spring context on every access; it is not cached.
         /// </summary>
-        public IIIOTServer IMyApp
+        public IIIOTServer ServerApp
         {
             get
             {

@@ -65,15 +65,15 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             string sError = null;
             try
             {
-                var massage = req.payload[0].data_request[0].parameter[0];
-                if (massage.key == config.IntegrationPlatformCommon.convertToReceivedKey(api.MachineDataUpdate))
+                var message = req.payload[0].data_request[0].parameter[0];
+                if (message.key == config.IntegrationPlatformCommon.convertToReceivedKey(api.MachineDataUpdate))
                 {
                     // 取出相關數值
                     string sMachineNo = "", sPlotNo = "", sCarrierNo = "", sAttribNo = "", sAttribValue = "";
 
                     DateTime dtReportTime = default(DateTime);
 
-                    foreach (var field in massage.data[0].row[0].field)
+                    foreach (var field in message.data[0].row[0].field)
                     {
                         switch (field.name)
                         {
@@ -91,7 +91,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
                     // 有取到MachineNo, AttribNo == 01(a code)
                     if (!string.IsNullOrEmpty(sMachineNo) && sAttribNo == "01")
                     {
-                        IMyApp.updateMachineProduction(sMachineNo, sPlotNo, int.Parse(sAttribValue), dtReportTime);
+                        ServerApp.updateMachineProduction(sMachineNo, sPlotNo, int.Parse(sAttribValue), dtReportTime);
                     }
                 }
             }
@@ -125,14 +125,14 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
         [MethodImpl(MethodImplOptions.Synchronized)]
         UTTResponse handleChangeMachineStatus(UTTRequest req, RemoteAPI api)
         {
-            var massage = req.payload[0].data_request[0].parameter[0];
+            var message = req.payload[0].data_request[0].parameter[0];
 
-            if (massage.key == config.IntegrationPlatformCommon.convertToReceivedKey(api.MachineStatusChange))
+            if (message.key == config.IntegrationPlatformCommon.convertToReceivedKey(api.MachineStatusChange))
             {
                 // 取出相關數值
                 string sMachineNo = "";
                 int iMachineStatus = -1;
-                foreach (var field in massage.data[0].row[0].field)
+                foreach (var field in message.data[0].row[0].field)
                 {
                     switch (field.name)
                     {
@@ -146,7 +146,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
                 {
                     if (iMachineStatus != -1)
                     {
-                        IMyApp.updateMachineStatus(sMachineNo, iMachineStatus);
+                        ServerApp.updateMachineStatus(sMachineNo, iMachineStatus);
                     }
                 }
             }
@@ -177,11 +177,11 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
         [MethodImpl(MethodImplOptions.Synchronized)]
         UTTResponse handleChangeMachineParameters(UTTRequest req, RemoteAPI api)
         {
-            var massage = req.payload[0].data_request[0].parameter[0];
-            if (massage.key != config.IntegrationPlatformCommon.convertToReceivedKey(api.ParameterCheck))
+            var message = req.payload[0].data_request[0].parameter[0];
+            if (message.key != config.IntegrationPlatformCommon.convertToReceivedKey(api.ParameterCheck))
                 throw new Exception(string.Format("handler只能處理 {0} 類型請求", config.IntegrationPlatformCommon.convertToReceivedKey(api.ParameterCheck)));
 
-            foreach (var msg in massage.data[0].row)
+            foreach (var msg in message.data[0].row)
             {
                 string machineNo = "", attribNo = "", attribValue = "";
 
@@ -196,7 +196,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
                     }
                 }
 
-                IMyApp.updateMachineParameter(machineNo, attribNo, attribValue);
+                ServerApp.updateMachineParameter(machineNo, attribNo, attribValue);
             }
 
             // dummy回應
@@ -455,7 +455,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             }
         }
 
-        public IIIOTServer IMyApp
+        public IIIOTServer ServerApp
         {
             get
             {

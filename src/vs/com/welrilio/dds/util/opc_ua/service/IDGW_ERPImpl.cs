@@ -20,14 +20,14 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
         public void sendCreateMO(String Mwo_no, String Mwo_source, String Munit_no, String Mitem_no, Int32 Mwo_qty, String Mfactory_no)
         {
             initialize();
-            RemoteAPI cc = new RemoteAPI();
-            DateTime n = DateTime.Now;
+            RemoteAPI api = new RemoteAPI();
+            DateTime now = DateTime.Now;
             // The same value feeds both the hashed header and the host timestamp.
-            String time = n.ToString("yyyyMMddHHmmssfff");
+            String time = now.ToString("yyyyMMddHHmmssfff");
             // The header string repeats the host and service values assigned below; the MD5 key is
             // computed over it, so any change to one side must be matched on the other or the key
             // no longer matches the request body.
-            String header = String.Format("<host prod=\"{0}\" ver=\"{1}\" ip=\"{2}\" id=\"{3}\" acct=\"{4}\" timestamp=\"{5}\" /><service prod=\"{6}\" id=\"{7}\" name=\"{8}\" srvver=\"{9}\" />", "MESuser", "1.0", util.IntegrationPlatformCommon.GetLocalIp(), "MESuser", "10733", time, "ERPuser", "ERPuser", cc.WOCreate, "1.0");
+            String header = String.Format("<host prod=\"{0}\" ver=\"{1}\" ip=\"{2}\" id=\"{3}\" acct=\"{4}\" timestamp=\"{5}\" /><service prod=\"{6}\" id=\"{7}\" name=\"{8}\" srvver=\"{9}\" />", "MESuser", "1.0", util.IntegrationPlatformCommon.GetLocalIp(), "MESuser", "10733", time, "ERPuser", "ERPuser", api.WOCreate, "1.0");
             String MD5Key = util.IntegrationPlatformCommon.CreateMD5(header);
 
             //組入中台需要的參數
@@ -47,7 +47,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             requestService requestService = new requestService();
             requestService.prod = "ERPuser";
             requestService.id = "ERPuser";
-            requestService.name = cc.WOCreate;
+            requestService.name = api.WOCreate;
             requestService.srvver = "1.0";
             request.service = new requestService[] { requestService };
             requestDatakey requestDatakey = new requestDatakey();

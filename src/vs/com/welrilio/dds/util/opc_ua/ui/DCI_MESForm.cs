@@ -226,15 +226,15 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         /// </summary>
         private int m_MachineStatus = -1;
 
-        public void updateMachineStatus(string sMachineNo, int MachineStaus)
+        public void updateMachineStatus(string sMachineNo, int MachineStatus)
         {
             string sOldMachineNo = SelectedMachineNo;
             if (sMachineNo != SelectedMachineNo) return;
             // The status is stored before the colour update, so readiness uses the new value.
-            m_MachineStatus = MachineStaus;
+            m_MachineStatus = MachineStatus;
             this.Invoke(new Action(() => {
                 // Codes outside 0 to 6 leave the colour unchanged.
-                switch (MachineStaus)
+                switch (MachineStatus)
                 {
                     case 0:
                         lbMachineStatus.BackColor = Color.Green;

@@ -16,8 +16,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
     public class SCADAForm : Form
     {
         /// <續報控制項>
-        bool m_A2 = true;
-        bool m_A3 = false;
+        bool m_bTracePlanOut = true;
+        bool m_bTraceProduction = false;
         System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label label4;
@@ -60,9 +60,9 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         Dictionary<string, object> m_dicsoParam = new Dictionary<string, object>();
         // The operator number, kept by the UI thread for the worker threads' reports.
         volatile string m_sOperatorNo = "";
-        bool m_A4 = true;
+        bool m_bTraceStatusChange = true;
 
-        IBrinotiaSCADA m_ius = new IBrinotiaSCADAImpl();
+        IBrinotiaSCADA m_iscada = new IBrinotiaSCADAImpl();
         Thread m_thdMachineProduction;
 
         private System.ComponentModel.IContainer components = null;
@@ -73,14 +73,14 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             InitializeComponent();
         }
 
-        /// <updatePLanOut: system send equipment LOT_INFO.>
-        /// <see cref="IBrinotiaSCADA#updatePLanOut(String,int,String,String,DateTime)" />
-        public void updatePLanOut(string sMachineNo, int PlanOutQty, string sLotNo, string sOP, DateTime dtReport)
+        /// <updatePlanOut: system send equipment LOT_INFO.>
+        /// <see cref="IBrinotiaSCADA#updatePlanOut(String,int,String,String,DateTime)" />
+        public void updatePlanOut(string sMachineNo, int PlanOutQty, string sLotNo, string sOP, DateTime dtReport)
         {
-            if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.1 (thread-id={0})", Thread.CurrentThread.ManagedThreadId);
-            if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2");
+            if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: 2-2.2.1 (thread-id={0})", Thread.CurrentThread.ManagedThreadId);
+            if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2");
 
-            if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A: lot = {0}", sLotNo);
+            if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A: lot = {0}", sLotNo);
             // The run status goes out on a thread-pool thread, so it runs alongside the production
             // loop started below. The order between the run status and the first piece report is
             // not fixed.
@@ -92,12 +92,12 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
 
             {
                 // 20100222: start Report Actual Qty CIM-OS. Start Thread.
-                if (m_A2) Console.WriteLine("SCADA.invokeSrv: SCADA.updatePLanOut(): lot = {0}, sMachineNo = {1}, 使用", sLotNo, sMachineNo);
-                if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2: lot = {0}", sLotNo);
+                if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: SCADA.updatePlanOut(): lot = {0}, sMachineNo = {1}, 使用", sLotNo, sMachineNo);
+                if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2: lot = {0}", sLotNo);
                 // The machine number comes from the textbox rather than from sMachineNo, and the
                 // carrier is always "CAR_001".
                 startMachineProductionLoop((string)this.Invoke(new Func<string>(() => tb_EQ1_MachineID.Text)), sLotNo, sOP, "CAR_001", PlanOutQty);
-                if (m_A2) Console.WriteLine("SCADA.invokeSrv: 2-2.2.3: lot = {0}", sLotNo);
+                if (m_bTracePlanOut) Console.WriteLine("SCADA.invokeSrv: 2-2.2.3: lot = {0}", sLotNo);
             }
         }
 
@@ -110,40 +110,40 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         /// </summary>
         private void startMachineProductionLoop(string sMachineNo, string sPlotNo, string sOP, string sCarrierNo, int TotalProductionQty)
         {
-            if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1 (enter)");
+            if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1 (enter)");
             m_thdMachineProduction = new Thread(new ParameterizedThreadStart(o =>
             {
-                if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-1");
+                if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-1");
                 Random rand = new Random();
-                if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-2");
+                if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-2");
                 int nCurrentQty = 0;
                 while (nCurrentQty < TotalProductionQty)
                 {
-                    if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each)");
-                    // The upper bound of Random.Next is exclusive, so temp is always 1 or 2.
-                    int temp = rand.Next(1, 3);
+                    if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each)");
+                    // The upper bound of Random.Next is exclusive, so nReportQty is always 1 or 2.
+                    int nReportQty = rand.Next(1, 3);
                     //SECS(S6F11): raise event (MachineProduction) to core.
-                    m_ius.sendMachineProduction(sMachineNo, sPlotNo, sCarrierNo, temp);
-                    if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).1");
+                    m_iscada.sendMachineProduction(sMachineNo, sPlotNo, sCarrierNo, nReportQty);
+                    if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).1");
                     //send over Web-Service. Core -> IOSAdmin.
-                    m_ius.addMachineProductionOutput(sPlotNo, sOP, DateTime.Now, TotalProductionQty, temp, 0.0, m_sOperatorNo);
-                    if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).2");
+                    m_iscada.addMachineProductionOutput(sPlotNo, sOP, DateTime.Now, TotalProductionQty, nReportQty, 0.0, m_sOperatorNo);
+                    if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).2");
                     // The total grows only after both reports for this step have been sent.
-                    nCurrentQty += temp;
-                    if (m_A3) Console.WriteLine("\nSCADA> SND RPT {0} {1} {2} {3}", sPlotNo, DateTime.Now, sOP, temp);
+                    nCurrentQty += nReportQty;
+                    if (m_bTraceProduction) Console.WriteLine("\nSCADA> SND RPT {0} {1} {2} {3}", sPlotNo, DateTime.Now, sOP, nReportQty);
 
-                    if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).3");
+                    if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-3(each).3");
                     Thread.Sleep(1000);
                 } // end of while
 
-                if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-4");
+                if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-4");
                 //for clear the link m_thdMachineProduction
                 m_thdMachineProduction = null;
                 //mac-status = idle
                 doMachineStatusChange(sMachineNo, (int)EQStatus.IDLE);
-                if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-5");
-                if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-6");
-                if (m_A3) Console.WriteLine("\nSCADA> BrinotiaSCADAForm.startMachineProduction(): machine production is done: cou = {0}, target = {1}", nCurrentQty, TotalProductionQty);
+                if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-5");
+                if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1-6");
+                if (m_bTraceProduction) Console.WriteLine("\nSCADA> BrinotiaSCADAForm.startMachineProduction(): machine production is done: cou = {0}, target = {1}", nCurrentQty, TotalProductionQty);
             }));
             m_thdMachineProduction.Name = "MachineProduction";
             m_thdMachineProduction.ApartmentState = ApartmentState.MTA;
@@ -151,7 +151,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             // m_thdMachineProduction is cleared at the end of the loop.
             m_lsthdAll.Add(m_thdMachineProduction);
             m_thdMachineProduction.Start(this);
-            if (m_A3) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1 (leave)");
+            if (m_bTraceProduction) Console.WriteLine("SCADA.invokeSrv: 2-2.2.2.t1 (leave)");
         }
 
         /// <resetMachineCou: machineMaintain(ManualInput) -> IBrinotiaSCADA#resetMachineCou()>
@@ -328,16 +328,16 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         /// </summary>
         private void doMachineStatusChange(string sMachineNo, int MachineStatus)
         {
-            if (m_A4) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.1");
+            if (m_bTraceStatusChange) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.1");
 
             //SECS(S2F41): send machine status change (to OPI) over Core.
-            m_ius.sendMachineStatus(sMachineNo, MachineStatus, "no remark");
-            if (m_A4) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.2");
+            m_iscada.sendMachineStatus(sMachineNo, MachineStatus, "no remark");
+            if (m_bTraceStatusChange) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.2");
 
             //send over Web-Service. Core -> IOSAdmin.
-            m_ius.addMachineStatusChange(sMachineNo, DateTime.Now, MachineStatus, m_sOperatorNo);
+            m_iscada.addMachineStatusChange(sMachineNo, DateTime.Now, MachineStatus, m_sOperatorNo);
 
-            if (m_A4) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.3");
+            if (m_bTraceStatusChange) Console.WriteLine("SCADA.invokeSrv: 2-2.2.A.3");
         }
 
         /// <summary>

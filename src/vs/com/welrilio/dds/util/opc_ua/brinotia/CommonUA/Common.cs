@@ -285,17 +285,17 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
                     readNodeIds.Add(nodeId);
 
                     DataValueCollection dataValues = null;
-                    DataValueCollection attribute1 = null;
+                    DataValueCollection accessLevels = null;
 
                     //讀取節點值
                     _server.Wrapper.ReadValues(readNodeIds, out dataValues);
 
                     //讀取屬性:只讀、可讀、可讀寫
-                    _server.Wrapper.GetNodeAccessLevel(readNodeIds, out attribute1);
+                    _server.Wrapper.GetNodeAccessLevel(readNodeIds, out accessLevels);
 
                     // The value and the access level must come back with equal counts. If
-                    // attribute1 is null, the count check throws and the catch returns null.
-                    if (dataValues != null && dataValues.Count > 0 && dataValues.Count == attribute1.Count)
+                    // accessLevels is null, the count check throws and the catch returns null.
+                    if (dataValues != null && dataValues.Count > 0 && dataValues.Count == accessLevels.Count)
                     {
                         itemValue = new ItemValue();
                         itemValue.itemName = itemPath;
@@ -307,7 +307,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
                         itemValue.quality = dataValues[0].StatusCode.ToString();
                         // The access level is parsed from its string form. A string that does not
                         // parse throws and lands in the catch.
-                        itemValue.accessLevel = (UAAccessLevel)Enum.Parse(typeof(UAAccessLevel), attribute1[0].Value.ToString());
+                        itemValue.accessLevel = (UAAccessLevel)Enum.Parse(typeof(UAAccessLevel), accessLevels[0].Value.ToString());
                     }
                 }
                 catch (Exception ex)
