@@ -18,7 +18,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
     /// 如有需要改動，正常的流程為：
     /// 先通知本模組人員，再申請並獲得本模組修改權限。
     /// </summary>
-    public class EntryPoint : DCIApplicationBase, vs.com.welrilio.dds.util.opc_ua.itf.IIIOTServer
+    public class EntryPoint : DCIApplicationBase, IIIOTServer
     {
         //窗體
         private ERPForm m_erpf;
@@ -30,14 +30,14 @@ namespace vs.com.welrilio.dds.util.opc_ua
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> m_dicssToken = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
 
         //define construction 
-        public EntryPoint(IDCIConfiguration idcic, vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCILog idcil)
+        public EntryPoint(IDCIConfiguration idcic, IDCILog idcil)
             : base(idcic, idcil)
         {
 
             DDSHelper.IDCIConfiguration = idcic;
 
             //啟動ERPForm
-            m_thdERPForm = new System.Threading.Thread(o =>
+            m_thdERPForm = new Thread(o =>
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -50,7 +50,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
             m_thdERPForm.Start(this);
 
             //啟動DCI_MESForm
-            m_thdDCI_MESForm = new System.Threading.Thread(o =>
+            m_thdDCI_MESForm = new Thread(o =>
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -63,7 +63,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
             m_thdDCI_MESForm.Start(this);
 
             //啟動SCADAForm
-            m_thdBrinotiaSCADAForm = new System.Threading.Thread(o =>
+            m_thdBrinotiaSCADAForm = new Thread(o =>
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -79,7 +79,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
         public EntryPoint()
         {
             Spring.Context.IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
-            m_idciaForWCF = (ctx["LocalModule"] as IDCIApplication);
+            m_idciaForWCF = ctx["LocalModule"] as IDCIApplication;
         }//define EntryPoint
 
 
@@ -162,7 +162,6 @@ namespace vs.com.welrilio.dds.util.opc_ua
             dt.Columns.Add(new DataColumn("prd_name"));
             dt.Columns.Add(new DataColumn("prd_ip"));
             dt.Columns.Add(new DataColumn("prd_id"));
-            System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
             try
             {
                 //1.呼叫IPService Service. for get Product List
@@ -174,7 +173,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 productListDoc.LoadXml(product_list_xml);
                 foreach (System.Xml.XmlElement productNode in productListDoc.SelectSingleNode("response/payload").ChildNodes)
                 {
-                    var prdIP = productNode.GetAttribute("ip").ToString();
+                    var prdIP = productNode.GetAttribute("ip");
                     if (productNode.LocalName == "prod" && prdIP == "10.40.80.101")
                     {
                         Console.WriteLine("EntryPoint.getIPProdoductList(): prod info> name = {0}, ver = {1}, ip = {2}, id = {3}, wsdl = {4}", new object[] { productNode.GetAttribute("name"), productNode.GetAttribute("ver"), prdIP, productNode.GetAttribute("id"), productNode.GetAttribute("wsdl") });
@@ -220,7 +219,7 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 productListDoc.LoadXml(product_list_xml);
                 foreach (System.Xml.XmlElement productNode in productListDoc.SelectSingleNode("response/payload").ChildNodes)
                 {
-                    var prdIP = productNode.GetAttribute("ip").ToString();
+                    var prdIP = productNode.GetAttribute("ip");
                     //只查UAGateway
                     if (productNode.LocalName == "prod" && prdIP == "10.40.80.101")
                     {
@@ -378,12 +377,12 @@ namespace vs.com.welrilio.dds.util.opc_ua
                 return new model.iiot_gw.LoginResponse(-1, null, null, "帳號不存在or密碼不正確");
         }
 
-        public vs.com.welrilio.dds.util.opc_ua.itf.IIIOTServer ServerApp
+        public IIIOTServer ServerApp
         {
             get
             {
                 Spring.Context.IApplicationContext ctx = Spring.Context.Support.ContextRegistry.GetContext();
-                return ctx["WELRILIO_SIMU_ServerApp"] as vs.com.welrilio.dds.util.opc_ua.itf.IIIOTServer;
+                return ctx["WELRILIO_SIMU_ServerApp"] as IIIOTServer;
             }
         }
 

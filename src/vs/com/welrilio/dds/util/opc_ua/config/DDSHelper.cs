@@ -20,11 +20,11 @@ class DDSHelper
     /// <summary>
     /// This field is never assigned here; DefaultDB does not cache into it.
     /// </summary>
-    private static vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIDBAccess s_idcidba = null;
+    private static IDCIDBAccess s_idcidba = null;
     /// <summary>
     /// 获取系统数据库连接
     /// </summary>
-    public static vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIDBAccess DefaultDB
+    public static IDCIDBAccess DefaultDB
     {
 
         get
@@ -32,11 +32,9 @@ class DDSHelper
             // A new database access object is resolved from the Spring context on every read,
             // using the "Default" connection entry of the LocalModule object.
             IApplicationContext config = ContextRegistry.GetContext();
-            vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIApplication localModule = config["LocalModule"] as vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIApplication;
+            IDCIApplication localModule = config["LocalModule"] as IDCIApplication;
             string s_pedspringcfg_file =  localModule.ConfigInfo.DBConnInfoMap["Default"];
-            object idav = config.GetObject("IDCIDBAccess", new object[] { s_pedspringcfg_file });
-            vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIDBAccess idava = idav as vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIDBAccess;
-            return idava;
+            return config.GetObject("IDCIDBAccess", new object[] { s_pedspringcfg_file }) as IDCIDBAccess;
 
         }
     }
@@ -45,7 +43,7 @@ class DDSHelper
     /// This must be assigned before EQ_OPCServer_Address or IsDebug is read, and GlobalParamMap
     /// must be a Dictionary&lt;String, Object&gt;, or the cast fails.
     /// </summary>
-    public static vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCIConfiguration IDCIConfiguration;
+    public static IDCIConfiguration IDCIConfiguration;
 
     public static string EQ_OPCServer_Address
     {
@@ -67,13 +65,13 @@ class DDSHelper
     /// <summary>
     /// This must be set before Log is called; LogLevel goes through as its integer value.
     /// </summary>
-    public static vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCILog IDCILog;
+    public static IDCILog IDCILog;
     public static void Log(DCILogLevel LogLevel, String sMsg, Object oValue = null)
     {
         IDCILog.write((Int32)LogLevel, sMsg,oValue);
     }
 
-    public static void terminateDDSSystem(vs.com.dalbero.easbg.easbu.dci.ped.itf.IDCITask idcitRoot)
+    public static void terminateDDSSystem(IDCITask idcitRoot)
     {
         // Walks up ParentApplication links to the top task and stops it, so the whole application
         // shuts down and not just the given task.

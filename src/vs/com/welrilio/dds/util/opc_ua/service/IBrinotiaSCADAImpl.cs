@@ -275,8 +275,7 @@ VALUES (:EQPSERIALNO, :EQUIPMENTNO, :EQUIPMENTSTATE, :STARTTIME,
                 StringWriter outWriter = new StringWriter();
                 outSerializer.Serialize(outWriter, response);
                 if (m_bTraceInvokeSrv) Console.WriteLine("SCADA.invokeSrv: 4");
-                string outXml = outWriter.ToString();
-                return outXml;
+                return outWriter.ToString();
             }
             catch (Exception ex)
             {

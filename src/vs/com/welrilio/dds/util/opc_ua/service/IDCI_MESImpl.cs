@@ -19,7 +19,7 @@ using vs.com.welrilio.dds.util.opc_ua.model.utt;
 using vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc;
 namespace vs.com.welrilio.dds.util.opc_ua.service
 {
-    public class IDCI_MESImpl : vs.com.welrilio.dds.util.opc_ua.itf.IDCI_MES
+    public class IDCI_MESImpl : IDCI_MES
     {
         Dictionary<string, bool> dicsbReqID = new Dictionary<string, bool>();
 
@@ -49,8 +49,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             XmlSerializer xsres = new XmlSerializer(typeof(UTTResponse));
             StringWriter swres = new StringWriter();
             xsres.Serialize(swres, r);
-            string sres = swres.ToString();
-            return sres;
+            return swres.ToString();
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.service
             // list.
             List<requestPayloadParamData_requestDatainfoParameterDataRow1> rowList = new List<requestPayloadParamData_requestDatainfoParameterDataRow1>(6);
             requestPayloadParamData_requestDatainfoParameterDataRow1 dataRow = new requestPayloadParamData_requestDatainfoParameterDataRow1();
-            dataRow.seq = (1).ToString();
+            dataRow.seq = "1";
             field requestField1 = new field();
             requestField1.name = "wo_no";
             requestField1.type = "string";

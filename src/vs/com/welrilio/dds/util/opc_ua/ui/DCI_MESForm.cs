@@ -222,7 +222,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         }
 
         /// <summary>
-        /// -1 means no status has been received. Only status 1 lets the start button enable.
+        /// -1 means no status has been received. Only IDLE lets the start button enable.
         /// </summary>
         private int m_MachineStatus = -1;
 
@@ -233,28 +233,28 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
             // The status is stored before the colour update, so readiness uses the new value.
             m_MachineStatus = MachineStatus;
             this.Invoke(new Action(() => {
-                // Codes outside 0 to 6 leave the colour unchanged.
+                // Codes outside EQStatus leave the colour unchanged.
                 switch (MachineStatus)
                 {
-                    case 0:
+                    case (int)EQStatus.RUN:
                         lbMachineStatus.BackColor = Color.Green;
                         break;
-                    case 1:
+                    case (int)EQStatus.IDLE:
                         lbMachineStatus.BackColor = Color.Yellow;
                         break;
-                    case 2:
+                    case (int)EQStatus.DOWN:
                         lbMachineStatus.BackColor = Color.Red;
                         break;
-                    case 3:
+                    case (int)EQStatus.SETUP:
                         lbMachineStatus.BackColor = Color.Blue;
                         break;
-                    case 4:
+                    case (int)EQStatus.SHUTDOWN:
                         lbMachineStatus.BackColor = Color.Gray;
                         break;
-                    case 5:
+                    case (int)EQStatus.FIXING:
                         lbMachineStatus.BackColor = Color.Aquamarine;
                         break;
-                    case 6:
+                    case (int)EQStatus.MAINTENANCE:
                         lbMachineStatus.BackColor = Color.Aquamarine;
                         break;
                 }
@@ -322,7 +322,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
         /// <summary>
         /// Sets m_ps and the start button. A parameter is checked only when its box is ticked and
         /// its ID is not empty. All checked parameters must lie inside their limits, the machine
-        /// status must be 1, and the plan count must be positive.
+        /// status must be IDLE, and the plan count must be positive.
         /// </summary>
         void updateMachineStartButton()
         {
@@ -368,7 +368,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.ui
                     bIsReady = false;
                 }
             }
-            if (bIsReady && m_MachineStatus == 1)
+            if (bIsReady && m_MachineStatus == (int)EQStatus.IDLE)
             {
                 int iPlanCou = -1;
                 int.TryParse(tb_EQ1_Plan_Cou.Text, out iPlanCou);

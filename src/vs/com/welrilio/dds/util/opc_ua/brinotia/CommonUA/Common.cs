@@ -385,7 +385,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.CommonUA
         {
             // This handler is not gated by the window check and updates the same Connect flag used
             // by Connect and Disconnect.
-            switch ((e.CurrentState))
+            switch (e.CurrentState)
             {
                 case ServerState.Running:
                     _server.Connect = true;

@@ -158,9 +158,7 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
             StringWriter stringWriter = new StringWriter();
             // A StringWriter is UTF-16, so the XML declaration reads encoding="utf-16".
             xmlserializer.Serialize(stringWriter, request);
-            string value = stringWriter.ToString();
-
-            return value;
+            return stringWriter.ToString();
         }
 
         /// <summary>
@@ -225,8 +223,8 @@ namespace vs.com.welrilio.dds.util.opc_ua.brinotia.UAWebSvc
             if (_server == null)
                 _server = new Common();
             Random ran = new Random();
-            // Next(1, 9999) gives 1 to 9998, and an int's hash code is the int itself.
-            return _server.CreateServer(ran.Next(1, 9999).GetHashCode(), Guid.NewGuid().ToString(), true, 3, 2000);
+            // Next(1, 9999) gives 1 to 9998.
+            return _server.CreateServer(ran.Next(1, 9999), Guid.NewGuid().ToString(), true, 3, 2000);
         }
     }
 }
